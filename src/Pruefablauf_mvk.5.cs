@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Threading;
 using Npgsql;
-using Prüfsystem.PDFLibPruefablauf;
 
 namespace Prüfsystem
 {

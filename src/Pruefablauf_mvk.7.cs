@@ -1,10 +1,5 @@
-using BIB_Schichtsystem;
-using DataMatrix;
 using MySql.Data.MySqlClient;
 using Npgsql;
-using PcapDotNet.Core;
-using PruefablaufLibrary;
-using PruefsystemLibrary;
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -16,7 +11,6 @@ using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
 using Prüfsystem.Global;
-using Prüfsystem.Global_Classes;
 using static Prüfsystem.Global.mjs_debugging;
 
 namespace Prüfsystem

@@ -4,8 +4,7 @@ using System.Globalization;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using static Prüfsystem.Global;
-using PcapDotNet.Core;
+using Prüfsystem.Global;
 
 namespace Prüfsystem
 {

@@ -168,18 +168,5 @@ namespace Prüfsystem
         {
 
         }
-
-        /// <summary>
-        /// Designer components are released only when disposing is true. The base class is always
-        /// given the chance to clean up.
-        /// </summary>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

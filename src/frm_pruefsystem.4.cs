@@ -7,8 +7,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Diagnostics;
 using System.Collections.Generic;
-using SPS_Toleranzconfig;
-using PruefablaufLibrary;
 using Prüfsystem.Properties;
 
 #endregion INCLUDES
@@ -1461,7 +1459,7 @@ namespace Prüfsystem
             this.btn_exit.TabIndex = 24;
             this.btn_exit.Text = "Beenden";
             this.btn_exit.UseVisualStyleBackColor = true;
-            this.btn_exit.Click += new System.EventHandler(this.btn_exit_Click_1);
+            this.btn_exit.Click += new System.EventHandler(this.btn_exit_Click);
             // 
             // tableLayoutPanel3
             // 
