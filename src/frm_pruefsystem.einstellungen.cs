@@ -182,6 +182,10 @@ namespace Prüfsystem
             schreibe_einstellung("allgemein", "system_sperre", sperre ? "1" : "0");
         }
 
+        private void tsm_edit_admin_paswd_Click(object sender, EventArgs e)
+        {
+        }
+
         /// <summary>Lädt alle Einstellungen und legt die Prüfgeräte an.</summary>
         void lade_alle_einstellungen()
         {

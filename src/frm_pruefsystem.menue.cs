@@ -15,21 +15,10 @@ namespace Prüfsystem
 
         private void TSM_beenden_Click(object sender, EventArgs e)
         {
+            btn_exit_Click(sender, e);
         }
 
         private void TSM_Check_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void TSM_Hold_ON_spezifischer_Pruefung_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void tsm_abaluf_bearbeiten_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void tsm_pruefablauf_auswahl_Click(object sender, EventArgs e)
         {
         }
 
@@ -41,19 +30,11 @@ namespace Prüfsystem
         {
         }
 
-        private void tsm_edit_admin_paswd_Click(object sender, EventArgs e)
-        {
-        }
-
         private void tsm_adapter_ut_ignor_Click(object sender, EventArgs e)
         {
         }
 
         private void tsm_schrnak_info_fenster_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void TSM_ablauf_erweitert_show_Click(object sender, EventArgs e)
         {
         }
 
@@ -142,18 +123,6 @@ namespace Prüfsystem
         }
 
         private void cubeV2ToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void eDITToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void startenToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void spzeditorToolStripMenuItem_Click(object sender, EventArgs e)
         {
         }
 

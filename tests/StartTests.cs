@@ -22,5 +22,13 @@ namespace Tests
             }
             finally { Umgebung.Beende(f); }
         }
+
+        [Fact]
+        public void Datei_Beenden_schliesst_das_Hauptfenster()
+        {
+            frm_pruefsystem f = Umgebung.Starte(Umgebung.NeuerConfigOrdner());
+            Oberflaeche.Run(() => f.TSM_beenden.PerformClick());
+            Assert.True(Oberflaeche.Run(() => f.IsDisposed || !f.Visible));
+        }
     }
 }
