@@ -1,10 +1,43 @@
 using System;
+using System.Net.NetworkInformation;
 using System.Windows.Forms;
 
 namespace Prüfsystem
 {
     public partial class frm_pruefsystem : Form
     {
+        /// <summary>
+        /// Fragt jedes Prüfgerät nach einer Antwort und füllt lst_lan_status mit den
+        /// Netzwerkadaptern dieses Rechners; true, wenn alle geantwortet haben.
+        /// </summary>
+        internal bool aktu_geraete_status(bool pruefung)
+        {
+            if (InvokeRequired) return (bool)Invoke(new Func<bool, bool>(aktu_geraete_status), pruefung);
+
+            bool sichtbar = lbl_suche_Geraete.Visible;
+            lbl_suche_Geraete.Visible = true;
+            lbl_suche_Geraete.BringToFront();
+            Application.DoEvents();
+
+            bool alle = true;
+            if (murr || murr_3) alle &= murrCube.set_cube_free();
+            if (valdalio) alle &= valdalioCube.set_cube_free();
+            alle &= cls_Mvk.aktualisiere_laufzeitdaten() || !pruefung;
+            steuer_multimeter.waitfor();
+
+            lst_lan_status.Items.Clear();
+            foreach (NetworkInterface adapter in NetworkInterface.GetAllNetworkInterfaces())
+            {
+                ListViewItem item = new ListViewItem(adapter.Name);
+                item.SubItems.Add(adapter.OperationalStatus.ToString());
+                item.SubItems.Add((adapter.Speed / 1000000).ToString() + " MBit/s");
+                lst_lan_status.Items.Add(item);
+            }
+
+            lbl_suche_Geraete.Visible = sichtbar;
+            return alle;
+        }
+
         private void lst_pruefung_SizeChanged(object sender, EventArgs e)
         {
         }

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Net.NetworkInformation;
 using System.Threading;
 using System.Windows.Forms;
 using DLL_Pruefsystem_allg;
@@ -48,38 +47,6 @@ namespace Prüfsystem
             netzteil1.output = false;
             netzteil2.output = false;
             Schrank_start_freigabe(false);
-        }
-
-        /// <summary>
-        /// Fragt jedes Prüfgerät nach einer Antwort und füllt lst_lan_status mit den
-        /// Netzwerkadaptern dieses Rechners; true, wenn alle geantwortet haben.
-        /// </summary>
-        internal bool aktu_geraete_status(bool pruefung)
-        {
-            if (InvokeRequired) return (bool)Invoke(new Func<bool, bool>(aktu_geraete_status), pruefung);
-
-            bool sichtbar = lbl_suche_Geraete.Visible;
-            lbl_suche_Geraete.Visible = true;
-            lbl_suche_Geraete.BringToFront();
-            Application.DoEvents();
-
-            bool alle = true;
-            if (murr || murr_3) alle &= murrCube.set_cube_free();
-            if (valdalio) alle &= valdalioCube.set_cube_free();
-            alle &= cls_Mvk.aktualisiere_laufzeitdaten() || !pruefung;
-            steuer_multimeter.waitfor();
-
-            lst_lan_status.Items.Clear();
-            foreach (NetworkInterface adapter in NetworkInterface.GetAllNetworkInterfaces())
-            {
-                ListViewItem item = new ListViewItem(adapter.Name);
-                item.SubItems.Add(adapter.OperationalStatus.ToString());
-                item.SubItems.Add((adapter.Speed / 1000000).ToString() + " MBit/s");
-                lst_lan_status.Items.Add(item);
-            }
-
-            lbl_suche_Geraete.Visible = sichtbar;
-            return alle;
         }
 
         /// <summary>Wandelt die Adaptercodierung des Cubes (adapter_bin_OT/UT) in adapter_typ_OT/UT.</summary>
