@@ -172,6 +172,8 @@ namespace Prüfsystem
             lst_pruefung.Invoke((MethodInvoker)delegate
             {
                 lst_pruefung.Items.Add(item);
+                lst_ok_nio.Items.Add(item.BackColor == Color.YellowGreen ? "1" : "2");
+                lst_zusatz_titel.Items.Add(item.Text);
                 lst_pruefung.EnsureVisible(lst_pruefung.Items.Count - 1);
             });
         }
