@@ -73,8 +73,9 @@ namespace Prüfsystem
             Murr_XML_gruppe = einstellung(z, "Murr_XML_gruppe", "");
             schichtfuehrer = einstellung(z, "schichtfuehrer", false);
             schichtfuehrer_add_only_bad = einstellung(z, "schichtfuehrer_add_only_bad", false);
-            Schichtfuehrer_Log_pfad = einstellung(z, "Schichtfuehrer_Log_pfad", "");
-            Schichtfuehrer_sicherung_pfad = einstellung(z, "Schichtfuehrer_sicherung_pfad", "");
+            // Relative (auch leere) Pfade des Schichtführers gelten im Einstellungsordner.
+            Schichtfuehrer_Log_pfad = Path.Combine(config_dir, einstellung(z, "Schichtfuehrer_Log_pfad", ""));
+            Schichtfuehrer_sicherung_pfad = Path.Combine(config_dir, einstellung(z, "Schichtfuehrer_sicherung_pfad", ""));
             Schichtfuehrer_Passwort = einstellung(z, "Schichtfuehrer_Passwort", "");
             Schichtfuehrer_serial_retry = einstellung(z, "Schichtfuehrer_serial_retry", 3);
             Schichtfuehrer_max_err_auft = einstellung(z, "Schichtfuehrer_max_err_auft", 5);

@@ -669,7 +669,7 @@ namespace Prüfsystem
                     }
 
 
-                    if (sperre_pruefsystem_nach_fehler) system_sperr_check();
+                    if (sperre_pruefsystem_nach_fehler && system_sperr_check()) return;
                 }
                 #endregion
 
