@@ -10,13 +10,6 @@ namespace Tests
 {
     public class SchichtfuehrerTests
     {
-        // Das Programm startet arp.exe ohne Pfad; Mono sucht es nur im PATH.
-        public SchichtfuehrerTests()
-        {
-            string ordner = AppDomain.CurrentDomain.BaseDirectory;
-            if (!Environment.GetEnvironmentVariable("PATH").Contains(ordner)) Environment.SetEnvironmentVariable("PATH", ordner + ":" + Environment.GetEnvironmentVariable("PATH"));
-        }
-
         /// <summary>Einstellungsordner mit eingeschaltetem Schichtführer (Passwort "schicht") und den übrigen Werten; jeder Lauf scheitert.</summary>
         static string Ordner(params string[] werte)
         {
