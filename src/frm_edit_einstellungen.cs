@@ -1,26 +1,32 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Prüfsystem
 {
     /// <summary>
-    /// Der gemeinsame Editor der "name;wert"-Einstellungsdateien: eine Zeile je Eintrag der Datei.
-    /// OK speichert über FileHdl, Abbrechen speichert nichts.
+    /// Der gemeinsame Editor der "name;wert"-Einstellungsdateien. Mit festen Namen zeigt er genau
+    /// diese Einträge (die übrigen Zeilen der Datei bleiben beim Speichern erhalten), sonst jede
+    /// Zeile der Datei. OK speichert über FileHdl, Abbrechen speichert nichts.
     /// </summary>
     public class frm_edit_einstellungen : Form
     {
         protected frm_pruefsystem hauptfenster;
         protected readonly string schluessel;
+        private readonly string[] namen;
+        private readonly bool frei;
         internal DataGridView grd_werte = new DataGridView();
         internal Button btn_ok = new Button(), btn_abbrechen = new Button();
 
-        /// <param name="namen">Die Einträge, die die Datei haben soll (fehlende mit vorgaben); null: die Zeilen der Datei.</param>
-        /// <param name="frei">Einträge dürfen hinzugefügt, umbenannt und gelöscht werden.</param>
-        public frm_edit_einstellungen(frm_pruefsystem hauptfenster, string titel, string schluessel, string[] namen, string[] vorgaben, bool frei)
+        /// <param name="namen">Die festen Einträge in der Reihenfolge, in der sie gespeichert werden; null: die Zeilen der Datei.</param>
+        /// <param name="frei">Zeilen dürfen hinzugefügt, umbenannt und gelöscht werden (nur ohne feste Namen).</param>
+        public frm_edit_einstellungen(frm_pruefsystem hauptfenster, string titel, string schluessel, string[] namen, bool frei)
         {
             this.hauptfenster = hauptfenster;
             this.schluessel = schluessel;
+            this.namen = namen;
+            this.frei = frei;
             Text = titel;
             Width = 700;
             Height = 500;
@@ -47,8 +53,8 @@ namespace Prüfsystem
             }
             else
             {
-                for (int i = 0; i < namen.Length; i++)
-                    grd_werte.Rows.Add(namen[i], hauptfenster.einstellung(zeilen, namen[i], vorgaben == null ? "" : vorgaben[i]));
+                foreach (string name in namen)
+                    grd_werte.Rows.Add(name, hauptfenster.einstellung(zeilen, name, ""));
             }
 
             FlowLayoutPanel leiste = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 40 };
@@ -73,14 +79,23 @@ namespace Prüfsystem
             grd_werte.Rows.Add(name, wert);
         }
 
+        /// <summary>Nach dem Speichern: liest die Einstellungen neu ein, wo der Aufrufer das nicht tut.</summary>
+        protected virtual void neu_laden() { }
+
         private void speichern()
         {
             grd_werte.EndEdit();
             List<string> zeilen = new List<string>();
             foreach (DataGridViewRow row in grd_werte.Rows)
-                if (!row.IsNewRow && Convert.ToString(row.Cells[0].Value) != "")
-                    zeilen.Add(Convert.ToString(row.Cells[0].Value) + ";" + Convert.ToString(row.Cells[1].Value));
+            {
+                string name = Convert.ToString(row.Cells[0].Value);
+                if (!row.IsNewRow && !(frei && name == ""))
+                    zeilen.Add(name + ";" + Convert.ToString(row.Cells[1].Value));
+            }
+            if (namen != null)
+                zeilen.AddRange(hauptfenster.lade_einstellungen(schluessel).Where(z => !namen.Contains(z.Split(';')[0])));
             hauptfenster.FileHdl.save_config(schluessel, zeilen.ToArray(), hauptfenster.version());
+            neu_laden();
             DialogResult = DialogResult.OK;
             Close();
         }

@@ -90,7 +90,7 @@ namespace Prüfsystem
                 SizeLabelFont(lbl);
         }
 
-        void get_schaltschrank_typ()
+        internal void get_schaltschrank_typ()
         {
             string[] z = lade_einstellungen("schaltschrank");
             murr = einstellung(z, "murr", false);
@@ -103,7 +103,7 @@ namespace Prüfsystem
         }
 
         /// <summary>Liest die Geräteadressen und legt die Prüfgeräte damit an.</summary>
-        void fuelle_geraete_addressen()
+        internal void fuelle_geraete_addressen()
         {
             string[] z = lade_einstellungen("geraete_ip");
             mvk_ip = einstellung(z, "mvk_ip", "");
@@ -162,7 +162,7 @@ namespace Prüfsystem
             auto_upload_datei = einstellung(z, "auto_upload_datei", "");
         }
 
-        void lade_datenbank()
+        internal void lade_datenbank()
         {
             string[] z = lade_einstellungen("datenbank");
             Valdalio_DB_UID = einstellung(z, "Valdalio_DB_UID", "");
@@ -182,8 +182,25 @@ namespace Prüfsystem
             schreibe_einstellung("allgemein", "system_sperre", sperre ? "1" : "0");
         }
 
+        /// <summary>Extras → Admin Passwort ändern: hinter dem Passwort das neue abfragen und in allgemein.aim speichern.</summary>
         private void tsm_edit_admin_paswd_Click(object sender, EventArgs e)
         {
+            tsm_edit_admin_paswd.Enabled = false;
+            frm_passwort pass = new frm_passwort(this, passwd);
+            if (pass.ShowDialog() == DialogResult.OK)
+            {
+                frm_inputbox eingabe = new frm_inputbox("Admin Passwort ändern", "Neues Passwort:");
+                if (eingabe.ShowDialog() == DialogResult.OK)
+                {
+                    schreibe_einstellung("allgemein", "admin_passwort", eingabe.rueckgabe);
+                    lade_config_allgemein();
+                }
+            }
+            else
+            {
+                MessageBox.Show("Zugang verweigert!", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            tsm_edit_admin_paswd.Enabled = true;
         }
 
         /// <summary>Lädt alle Einstellungen und legt die Prüfgeräte an.</summary>
