@@ -22,7 +22,7 @@ namespace Tests
             File.WriteAllLines(dir + "datenbank.aim", new[] {
                 "Valdalio_DB_UID;pruefsystem", "Valdalio_DB_PWD;pruefsystem", "Valdalio_DB_Database;valdalio",
                 "Valdalio_DB_server;" + server, "Valdalio_DB_pruefgeraet_nr;7",
-                "Valdalio_DB_File_Pfad;" + (provider == "datei" ? dir + "mac_adressen.aim" : ""),
+                "Valdalio_DB_File_Pfad;" + (provider == "datei" ? dir + (server == "127.0.0.1" ? "mac_adressen.aim" : "fehlt.aim") : ""),
                 "Valdalio_DB_Proc_Station;" + stationen, "provider;" + provider });
             File.WriteAllLines(dir + "zusatzfunktionen.aim", new[] { "mac_vergleich_mit_valdalio_db;1" });
             return Umgebung.Starte(dir);
