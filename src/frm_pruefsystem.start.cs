@@ -105,23 +105,13 @@ namespace Prüfsystem
             {
                 gut++;
                 geprüft_ok = true;
-                this.Invoke(new MethodInvoker(() =>
-                {
-                    lbl_pass.Visible = true;
-                    lbl_work.Visible = false;
-                    lbl_fail.Visible = false;
-                }));
+                this.Invoke(new MethodInvoker(pass));
             }
             else
             {
                 schlecht++;
                 geprüft_ok = false;
-                this.Invoke(new MethodInvoker(() =>
-                {
-                    lbl_fail.Visible = true;
-                    lbl_work.Visible = false;
-                    lbl_pass.Visible = false;
-                }));
+                this.Invoke(new MethodInvoker(fail));
             }
         }
 
