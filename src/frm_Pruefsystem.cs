@@ -992,6 +992,7 @@ namespace Prüfsystem
                 debugMacToolStripMenuItem.Checked = true;
             else
                 debugMacToolStripMenuItem.Checked = false;
+            TSM_Zusatz_direkt_soft_prog_gruppe_start.Checked = start_ohne_analog_gruppe;
 
 
 
