@@ -471,7 +471,7 @@ namespace Prüfsystem
         public void delet_arp_table()
         {
             Process p1 = new Process();
-            p1.StartInfo.FileName = arp_programm();
+            p1.StartInfo.FileName = "arp.exe";
             p1.StartInfo.Arguments = "-d " + mvk_ip;
             p1.StartInfo.UseShellExecute = false;
             p1.Start();
@@ -479,13 +479,13 @@ namespace Prüfsystem
             Thread.Sleep(1000);
 
             Process p2 = new Process();
-            p2.StartInfo.FileName = arp_programm();
+            p2.StartInfo.FileName = "arp.exe";
             p2.StartInfo.Arguments = "-d " + mvk_ip2;
             p2.StartInfo.UseShellExecute = false;
             p2.Start();
 
             Process p = new Process();
-            p.StartInfo.FileName = arp_programm();
+            p.StartInfo.FileName = "arp.exe";
             p.StartInfo.Arguments = "-d ";
             p.StartInfo.UseShellExecute = false;
             p.Start();

@@ -438,21 +438,11 @@ namespace Prüfsystem
             MessageBox.Show("Start: " + murrCubeV2.get_bit(0) + "\nNot-Aus: " + murrCubeV2.get_bit(36) + "\nLichtvorhang: " + murrCubeV2.get_bit(37) + "\nAdapter OT: " + ot + "\nAdapter UT: " + ut, "Cube V2");
         }
         #endregion
-
-        /// <summary>
-        /// arp.exe liegt unter Windows im Systemordner; ein arp.exe neben dem Programm geht vor (wie
-        /// bei Windows' Suche) und wird auch gefunden, wo der Start nur im Suchpfad sucht.
-        /// </summary>
-        private static string arp_programm()
-        {
-            string neben = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "arp.exe");
-            return File.Exists(neben) ? neben : "arp.exe";
-        }
     }
 
     /// <summary>Die Referenzdatei eines Dummy-Prüflings: je Zeile Prüfschritt und sein OK/NIO-Wert.</summary>
     public class frm_edit_dummy : frm_edit_einstellungen
     {
-        public frm_edit_dummy(frm_pruefsystem hauptfenster, int nr, string schluessel) : base(hauptfenster, "Dummy-Prüfung " + nr, schluessel, null, null, false) { }
+        public frm_edit_dummy(frm_pruefsystem hauptfenster, int nr, string schluessel) : base(hauptfenster, "Dummy-Prüfung " + nr, schluessel, null, false) { }
     }
 }
