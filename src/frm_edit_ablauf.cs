@@ -12,7 +12,7 @@ namespace Prüfsystem
     /// </summary>
     public class frm_edit_ablauf : frm_edit_einstellungen
     {
-        public frm_edit_ablauf(frm_pruefsystem hauptfenster, string titel, bool nur_grenzen) : base(hauptfenster, titel, hauptfenster.Plasma_ablauf_name, null, null, !nur_grenzen)
+        public frm_edit_ablauf(frm_pruefsystem hauptfenster, string titel, bool nur_grenzen) : base(hauptfenster, titel, hauptfenster.Plasma_ablauf_name, null, !nur_grenzen)
         {
             Width = 1000;
             grd_werte.Columns[0].Visible = false;
