@@ -28,6 +28,7 @@ namespace Prüfsystem
         private string[] toleranzen = new string[0];
         private bool modul_initialisiert;
         private string gruppe_text = "";
+        private int rote_zeilen;
 
         public Pruefablauf_mvk(frm_pruefsystem hauptfenster, ListView lst_gruppe, ListView lst_pruefung, steuer_multimeter steuer_multimeter, steuer_io steuer_io, steuer_netzteil steuer_netzteil, cls_mvk cls_Mvk, MatrixVisionCam MatrixVisionCam, int modul_typ, bool einheiten)
         {
@@ -80,10 +81,12 @@ namespace Prüfsystem
 
         /// <summary>
         /// Fügt eine Ergebniszeile an. lst_ok_nio ("1" grün, "2" rot, "0" sonst) und
-        /// lst_zusatz_titel (die Gruppe) bleiben indexgleich mit lst_pruefung.
+        /// lst_zusatz_titel (die Gruppe) bleiben indexgleich mit lst_pruefung. rote_zeilen zählt
+        /// die roten Zeilen für die Gruppen.
         /// </summary>
         private void einzelpruefung_add(ListViewItem item)
         {
+            if (item.BackColor == Color.Red) rote_zeilen++;
             auf_form(lst_pruefung, delegate
             {
                 lst_pruefung.Items.Add(item);

@@ -572,6 +572,7 @@ namespace Prüfsystem
 
 
                         Pruefablauf_mvk ablauf = new Pruefablauf_mvk(this, lst_gruppe, lst_pruefung, steuer_multimeter, steuer_io, steuer_netzteil, cls_Mvk, MatrixVisionCam, modul_typ, einheiten);
+                        ablauf.pruef_init();
 
 
                         switch (manuel_pruefgruppe + 1)
