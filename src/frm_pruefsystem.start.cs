@@ -72,7 +72,8 @@ namespace Prüfsystem
         /// <summary>
         /// Der Prüflauf eines Teils auf dem Arbeitsthread: die MVK- und IDA-Typen (0 bis 6 und 15)
         /// durchlaufen Pruefablauf_mvk Gruppe für Gruppe, wie kurz_test und die Gruppenwahl sie
-        /// rufen; die Typen 7 bis 14 laufen durch die Ablaufdatei (only_pruefung_ablauf).
+        /// rufen ("Start ohne Analog-Pruefung" lässt die Analoggruppe aus); die Typen 7 bis 14
+        /// laufen durch die Ablaufdatei (only_pruefung_ablauf).
         /// </summary>
         private void only_pruefung()
         {
@@ -89,11 +90,11 @@ namespace Prüfsystem
                 ablauf.pruef_init();
                 ablauf.pruefung_reset();
                 ok = ablauf.pruefgruppe_hochlauf()
-                    && ablauf.pruefgruppe_programmierung(false)
-                    && ablauf.pruefgruppeAnalog(false)
-                    && ablauf.pruefgruppeSoftware(false)
+                    && ablauf.pruefgruppe_programmierung(true)
+                    && (start_ohne_analog_gruppe || ablauf.pruefgruppeAnalog(true))
+                    && ablauf.pruefgruppeSoftware(true)
                     && ablauf.pruefgruppeDI()
-                    && ablauf.pruefgruppeDO(false);
+                    && ablauf.pruefgruppeDO(true);
                 ablauf.pruefung_reset();
             }
             else

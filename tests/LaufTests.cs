@@ -22,6 +22,75 @@ namespace Tests
             }
         }
 
+        static string[] bank(string name) { return File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name)); }
+
+        [Fact]
+        public void Auftrag_erfassen_prueft_Teil_fuer_Teil_bis_zur_Menge_guter_Teile()
+        {
+            string dir = Umgebung.NeuerConfigOrdner();
+            string wait = dir + "wait_Laufzeit_aktual_mvk.aim";
+            File.WriteAllLines(wait, File.ReadAllLines(wait).Select(z => z.Split(';')[0] + ";1"));
+            Umgebung.Pruefstand(dir, bank("pruefstand_gut.aim"));
+            frm_pruefsystem f = Umgebung.Starte(dir);
+            string s = "L" + DateTime.Now.Ticks;
+            try
+            {
+                for (int i = 0; i < 50 && !Oberflaeche.Run(() => f.HFT); i++) System.Threading.Thread.Sleep(100);
+                Oberflaeche.Antworte<frm_erfassung>(d => { d.txt_artikelnummer.Text = "4711"; d.txt_auftragsnummer.Text = "A1"; d.txt_menge.Text = "2"; d.btn_ok.PerformClick(); });
+                for (int teil = 1; teil <= 4; teil++)
+                {
+                    int nr = teil;
+                    Oberflaeche.Antworte<frm_serial>(d =>
+                    {
+                        Umgebung.Pruefstand(dir, bank(nr == 2 ? "pruefstand_schlecht.aim" : "pruefstand_gut.aim"));
+                        d.txt_serial.Text = s + nr;
+                        d.btn_ok.PerformClick();
+                    });
+                }
+                Oberflaeche.Antworte<frm_Meldungen>(d => d.btn_ok.PerformClick());
+                foreach (bool start in new[] { true, true, false, true })
+                {
+                    Oberflaeche.Antworte<frm_Meldungen>(d => (start ? d.btn_ok : d.btn_abbrechen).PerformClick());
+                    if (start) Oberflaeche.Antworte<frm_Meldungen>(d => d.btn_ok.PerformClick());
+                }
+
+                Oberflaeche.Run(() => f.TSM_auftrag.PerformClick());
+
+                Assert.Equal(new[] { "4", "2", "2" }, Oberflaeche.Run(() => new[] { f.lbl_ges.Text, f.lbl_anz_gut.Text, f.lbl_anz_schlecht.Text }));
+                Assert.True(Oberflaeche.Run(() => f.menuStrip1.Enabled && f.btn_exit.Visible));
+                Assert.Equal(1, zaehle("SELECT count(*) FROM pruefung WHERE serial = @serial AND geprueft_ok", s + "1"));
+                Assert.Equal(1, zaehle("SELECT count(*) FROM pruefung WHERE serial = @serial AND NOT geprueft_ok", s + "2"));
+                Assert.True(zaehle("SELECT count(*) FROM pruefschritt s JOIN pruefung p ON p.id = s.pruefung_id WHERE p.serial = @serial AND NOT s.ok", s + "2") > 0);
+                Assert.Equal("[Station3_HFT]=[OK]", File.ReadAllLines(dir + "Berichte/" + s + "1.txt").Last());
+                Assert.Equal("[Station3_HFT]=[NIO]", File.ReadAllLines(dir + "Berichte/" + s + "2.txt").Last());
+                Assert.False(File.Exists(dir + "Berichte/" + s + "3.txt"));
+                Assert.Equal("[Station3_HFT]=[OK]", File.ReadAllLines(dir + "Berichte/" + s + "4.txt").Last());
+            }
+            finally { Umgebung.Beende(f); }
+        }
+
+        [Fact]
+        public void Ein_leeres_Auftragsfeld_wird_abgewiesen()
+        {
+            frm_pruefsystem f = Umgebung.Starte(Umgebung.NeuerConfigOrdner());
+            try
+            {
+                Oberflaeche.Antworte<frm_erfassung>(d =>
+                {
+                    d.txt_artikelnummer.Text = "4711";
+                    d.txt_menge.Text = "2";
+                    d.btn_ok.PerformClick();
+                    Assert.True(d.Visible);
+                    d.btn_abbrechen.PerformClick();
+                });
+                Oberflaeche.Run(() => f.TSM_auftrag.PerformClick());
+                Assert.Contains(Oberflaeche.Gezeigt(), m => m.StartsWith("Bitte Artikelnummer, Auftragsnummer und Menge"));
+                Assert.DoesNotContain(Oberflaeche.Gezeigt(), m => m.StartsWith("frm_serial"));
+                Assert.Equal("", Oberflaeche.Run(() => f.lbl_Artikelnummer.Text));
+            }
+            finally { Umgebung.Beende(f); }
+        }
+
         [Fact]
         public void Test_Interne_DB_speichert_jede_Zeile_und_den_Bericht()
         {
