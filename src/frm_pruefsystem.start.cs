@@ -87,6 +87,12 @@ namespace Prüfsystem
             if (modul_typ >= 0 && modul_typ <= 15)
             {
                 Pruefablauf_mvk ablauf = new Pruefablauf_mvk(this, lst_gruppe, lst_pruefung, steuer_multimeter, steuer_io, steuer_netzteil, cls_Mvk, MatrixVisionCam, modul_typ, einheiten);
+                // Mit MAC-Vergleich ist die Soll-MAC die der Valdalio-Datenbank ("000", wenn sie fehlt).
+                if (mac_vergleich_mit_valdalio_db)
+                {
+                    mac_modul = "000";
+                    get_mac(lbl_serial.Text, ref mac_modul);
+                }
                 ablauf.pruef_init();
                 ablauf.pruefung_reset();
                 ok = ablauf.pruefgruppe_hochlauf()

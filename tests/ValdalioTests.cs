@@ -145,5 +145,24 @@ namespace Tests
             }
             finally { Umgebung.Beende(f); }
         }
+
+        /// <summary>Im Prüflauf eines MVK-Moduls holt only_pruefung die Soll-MAC aus der Datenbank.</summary>
+        [Fact]
+        public void im_Pruefablauf_kommt_die_Soll_MAC_aus_der_Datenbank()
+        {
+            frm_pruefsystem f = Starte("postgresql");
+            string serial = neue_serial();
+            try
+            {
+                Eintrag(f, "postgresql", serial, "S2", "00 0F 9E AA BB CC");
+                Oberflaeche.Run(() => { f.lbl_serial.Text = serial; f.modul_typ = 0; f.mac_modul = ""; });
+                var only_pruefung = typeof(frm_pruefsystem).GetMethod("only_pruefung", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                var lauf = new System.Threading.Thread(() => only_pruefung.Invoke(f, null));
+                lauf.Start();
+                while (lauf.IsAlive) Oberflaeche.Run(() => System.Threading.Thread.Sleep(10));
+                Assert.Equal("000f9eaabbcc", Oberflaeche.Run(() => f.mac_modul));
+            }
+            finally { Umgebung.Beende(f); }
+        }
     }
 }
