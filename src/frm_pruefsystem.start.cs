@@ -21,6 +21,7 @@ namespace Prüfsystem
             Application.DoEvents();
 
             lade_alle_einstellungen();
+            check_modultyp();
             aktu_geraete_status(false);
             Label_configuration();
 
