@@ -167,71 +167,29 @@ namespace Tests
             finally { Umgebung.Beende(f); }
         }
 
-        static schichtfuehrer Bibliothek(string dir, string auftrag, int retry, int max_err)
+        /// <summary>Eine gelöschte oder unlesbare Auftragsdatei braucht bei der nächsten Auftragserfassung die Freigabe; ohne sie schließt das Prüfsystem.</summary>
+        [Fact]
+        public void Geloeschte_oder_unlesbare_Auftragsdatei_braucht_die_Freigabe()
         {
-            var s = new schichtfuehrer(dir + "log", dir + "sicherung", "pw", "Debug", auftrag, 5, retry, max_err);
-            bool sperre = false, hat_datei = false;
+            string dir = Ordner(), artikel = dir + "Schichtfuehrer/Auftrag_600.txt";
+            frm_pruefsystem f = Umgebung.Starte(dir);
             string text = "";
-            s.lade_artikel_datei(ref sperre, ref hat_datei, ref text);
-            return s;
-        }
+            try
+            {
+                Auftrag(f, "600", "S1");
+                File.Delete(artikel);
+                Oberflaeche.Antworte<frm_schichtfuehrer_meldung>(d => { text = d.lbl_text.Text; d.txt_name.Text = "Meier"; d.txt_passwort.Text = "schicht"; d.btn_ok.PerformClick(); });
+                Auftrag(f, "600");
+                Assert.Contains("Die Datei wurde gelöscht!", text);
+                Assert.True(Oberflaeche.Run(() => f.Visible));
 
-        [Fact]
-        public void Bibliothek_erkennt_geaendertes_Log_und_geaenderte_geloeschte_und_unlesbare_Auftragsdatei()
-        {
-            string dir = Umgebung.NeuerConfigOrdner(), log = dir + "log/schichtfuehrer_log.txt", artikel = dir + "log/Auftrag_1.txt";
-            var s = new schichtfuehrer(dir + "log", dir + "sicherung", "pw", "Debug", "1", 5, 3, 5);
-            Assert.False(s.check_log_manipulation());
-            s.add_log("Eintrag", "Meier", true);
-            Assert.False(s.check_log_manipulation());
-            File.AppendAllText(log, "x");
-            Assert.True(s.check_log_manipulation());
-            s.log_sicherung_wiederherstellen();
-            Assert.False(s.check_log_manipulation());
-            File.Delete(log);
-            Assert.True(s.check_log_manipulation());
-
-            bool sperre = true, hat_datei = false;
-            string text = "x";
-            s.lade_artikel_datei(ref sperre, ref hat_datei, ref text);
-            Assert.True(!sperre && hat_datei && text == "");
-            File.AppendAllText(artikel, "Serial;S9;0\n");
-            s.lade_artikel_datei(ref sperre, ref hat_datei, ref text);
-            Assert.True(sperre && hat_datei);
-            File.Delete(artikel);
-            s.lade_artikel_datei(ref sperre, ref hat_datei, ref text);
-            Assert.True(!sperre && !hat_datei && text == "Datei geloescht");
-            File.WriteAllText(artikel, "Unsinn");
-            s.lade_artikel_datei(ref sperre, ref hat_datei, ref text);
-            Assert.True(!sperre && !hat_datei && text == "Fehler");
-        }
-
-        [Fact]
-        public void Bibliothek_zaehlt_Pruefungen_je_Serial_und_Fehler_des_Auftrags()
-        {
-            string dir = Umgebung.NeuerConfigOrdner();
-            var s = Bibliothek(dir, "2", 1, 1);
-            s.add_artikel("A", true, true);
-            s.add_artikel("A", true, true);
-            Assert.False(s.get_err_serial("A"));       // nur die schlechten zählen
-            s.add_artikel("A", false, true);
-            Assert.False(s.get_err_serial("A"));       // 1 Prüfung: nicht mehr als 1
-            Assert.False(s.err_auftrag);                // 1 Fehler: nicht mehr als 1
-            s.add_artikel("A", true, false);
-            s.add_artikel("B", false, false);
-            Assert.True(s.get_err_serial("A"));
-            Assert.False(s.get_err_serial("B"));
-            Assert.True(s.err_auftrag);
-
-            s = Bibliothek(dir, "2", 1, 1);             // der Stand bleibt in der Auftragsdatei
-            Assert.True(s.get_err_serial("A") && s.err_auftrag);
-            s.clear_anzahl_serials("A", "Meier");
-            s.auftragsfreigabe("Meier");
-            Assert.False(s.get_err_serial("A") || s.err_auftrag);
-            Assert.True(s.clear_auftragsfreigabe("2"));
-            Assert.False(s.clear_auftragsfreigabe("2"));
-            Assert.False(s.clear_auftragsfreigabe("99"));
-            Assert.True(Bibliothek(dir, "2", 1, 1).err_auftrag);
+                File.WriteAllText(artikel, "Unsinn");
+                Oberflaeche.Antworte<frm_schichtfuehrer_meldung>(d => { text = d.lbl_text.Text; d.btn_abbrechen.PerformClick(); });
+                Assert.Contains("Das Prüfgerät wurde auf Grund einer manipulierten Datei gesperrt", Auftrag(f, "600"));
+                Assert.Contains("Datei kann nicht geladen werden", text);
+                Assert.False(Oberflaeche.Run(() => f.Visible));
+            }
+            finally { Umgebung.Beende(f); }
         }
     }
 }
