@@ -8,22 +8,15 @@ namespace Prüfsystem
     public class frm_eingabe : Form
     {
         internal Button btn_ok = new Button(), btn_abbrechen = new Button();
-        private TableLayoutPanel tabelle = new TableLayoutPanel();
+        private int unten = 10, rechts = 10;
 
         public frm_eingabe(string titel)
         {
             Text = titel;
             FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
+            StartPosition = FormStartPosition.CenterScreen;
             MaximizeBox = false;
             MinimizeBox = false;
-            AutoSize = true;
-            AutoSizeMode = AutoSizeMode.GrowAndShrink;
-            tabelle.ColumnCount = 2;
-            tabelle.AutoSize = true;
-            tabelle.Dock = DockStyle.Fill;
-            tabelle.Padding = new Padding(10);
-            Controls.Add(tabelle);
             btn_ok.Text = "OK";
             btn_ok.Image = Properties.Resources.OK;
             btn_ok.Click += (s, e) => bestaetigen();
@@ -34,19 +27,33 @@ namespace Prüfsystem
             CancelButton = btn_abbrechen;
         }
 
-        /// <summary>Eine Zeile: Beschriftung links, das Feld rechts (ohne Beschriftung über beide Spalten).</summary>
+        /// <summary>Legt ein Steuerelement an die Stelle (x, unten) und merkt sich den rechten Rand.</summary>
+        private void setze(Control feld, int x)
+        {
+            if (feld is Label) feld.Size = feld.PreferredSize;
+            feld.Location = new Point(x, unten);
+            Controls.Add(feld);
+            rechts = Math.Max(rechts, feld.Right);
+        }
+
+        /// <summary>Eine Zeile: Beschriftung links, das Feld rechts (ohne Beschriftung über die ganze Breite).</summary>
         protected T zeile<T>(string beschriftung, T feld) where T : Control
         {
-            if (beschriftung == null)
+            int hoehe = feld.Height;
+            if (beschriftung != null)
             {
-                tabelle.Controls.Add(feld);
-                tabelle.SetColumnSpan(feld, 2);
+                Label lbl = new Label { Text = beschriftung, AutoSize = true };
+                setze(lbl, 10);
+                setze(feld, 150);
+                hoehe = Math.Max(feld.Height, lbl.Height);
             }
             else
             {
-                tabelle.Controls.Add(new Label { Text = beschriftung, AutoSize = true, Anchor = AnchorStyles.Left });
-                tabelle.Controls.Add(feld);
+                setze(feld, 10);
+                hoehe = feld.Height;
             }
+            unten += hoehe + 8;
+            ClientSize = new Size(rechts + 10, unten + 2);
             return feld;
         }
 
@@ -58,10 +65,11 @@ namespace Prüfsystem
         /// <summary>Setzt die Knöpfe unter die Zeilen.</summary>
         protected void knoepfe(bool mit_abbrechen)
         {
-            FlowLayoutPanel leiste = new FlowLayoutPanel { AutoSize = true, Dock = DockStyle.Fill };
-            leiste.Controls.Add(btn_ok);
-            if (mit_abbrechen) leiste.Controls.Add(btn_abbrechen);
-            zeile(null, leiste);
+            btn_abbrechen.Visible = mit_abbrechen;
+            setze(btn_ok, 10);
+            setze(btn_abbrechen, btn_ok.Right + 8);
+            unten += btn_ok.Height + 10;
+            ClientSize = new Size(rechts + 10, unten);
         }
 
         /// <summary>OK: die Eingabe übernehmen; nur wenn pruefen() zustimmt, schließt der Dialog mit OK.</summary>

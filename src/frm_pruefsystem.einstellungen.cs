@@ -84,11 +84,13 @@ namespace Prüfsystem
             system_sperre = einstellung(z, "system_sperre", false);
         }
 
-        /// <summary>Passt die Schrift der großen Statusanzeigen an ihre Größe an.</summary>
+        /// <summary>Zeigt die Konfiguration in den Schrank-Labels: Schaltschranktyp und Adaptercodierung.</summary>
         void Label_configuration()
         {
-            foreach (Label lbl in new[] { lbl_pass, lbl_fail, lbl_work, lbl_ignore, lbl_einzel_schritt, lbl_anzeige_dummy })
-                SizeLabelFont(lbl);
+            string[] namen = { "murr", "murr_2", "murr_3", "valdalio", "valdalio_2", "valdalio_3", "dina" };
+            bool[] typ = { murr, murr_2, murr_3, valdalio, valdalio_2, valdalio_3, dina };
+            lbl_Schrank.Text = "Schaltschrank: " + string.Join(", ", namen.Where((name, i) => typ[i]));
+            lbl_Schrank2.Text = "Adapter OT: " + adapter_bin_OT + " (" + adapter_typ_OT + ")\nAdapter UT: " + adapter_bin_UT + " (" + adapter_typ_UT + ")";
         }
 
         internal void get_schaltschrank_typ()

@@ -162,10 +162,7 @@ namespace Prüfsystem
         {
             if (!admin_zugang(tsm_schrnak_info_fenster)) return;
             bool zeigen = !tsm_schrnak_info_fenster.Checked;
-            string[] namen = { "murr", "murr_2", "murr_3", "valdalio", "valdalio_2", "valdalio_3", "dina" };
-            bool[] typ = { murr, murr_2, murr_3, valdalio, valdalio_2, valdalio_3, dina };
-            lbl_Schrank.Text = "Schaltschrank: " + string.Join(", ", namen.Where((name, i) => typ[i]));
-            lbl_Schrank2.Text = "Adapter OT: " + adapter_bin_OT + " (" + adapter_typ_OT + ")\nAdapter UT: " + adapter_bin_UT + " (" + adapter_typ_UT + ")";
+            Label_configuration();
             lbl_Schrank.Visible = zeigen;
             lbl_Schrank2.Visible = zeigen;
             lst_lan_status.Visible = zeigen;
