@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Communication_Library;
 using Device;
@@ -28,7 +29,7 @@ namespace Prüfsystem
         private string[] toleranzen = new string[0];
         private bool modul_initialisiert;
         private string gruppe_text = "";
-        private int rote_zeilen;
+        internal int rote_zeilen;
 
         public Pruefablauf_mvk(frm_pruefsystem hauptfenster, ListView lst_gruppe, ListView lst_pruefung, steuer_multimeter steuer_multimeter, steuer_io steuer_io, steuer_netzteil steuer_netzteil, cls_mvk cls_Mvk, MatrixVisionCam MatrixVisionCam, int modul_typ, bool einheiten)
         {
@@ -51,7 +52,8 @@ namespace Prüfsystem
             string datei = Hauptfenster.config_dir + "toleranzen_" + Hauptfenster.get_modul_name(modultyp) + ".aim";
             try
             {
-                toleranzen = File.ReadAllLines(datei);
+                // Die Schritte lesen die Zahlen in der Schreibweise des Rechners; die Dateien schreiben sie mit Punkt.
+                toleranzen = File.ReadAllLines(datei).Select(zeile => zeile.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator)).ToArray();
             }
             catch (Exception e)
             {

@@ -9,14 +9,14 @@ namespace Prüfsystem
         /// Each status method sets all three labels, so exactly one of lbl_pass, lbl_work and
         /// lbl_fail stays visible whatever was shown before.
         /// </summary>
-        private void fail()
+        private void pass()
         {
             lbl_fail.Visible = true;
             lbl_work.Visible = false;
             lbl_pass.Visible = false;
         }
 
-        private void pass()
+        private void fail()
         {
             lbl_pass.Visible = true;
             lbl_work.Visible = false;

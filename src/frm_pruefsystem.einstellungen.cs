@@ -82,6 +82,7 @@ namespace Prüfsystem
             sperre_pruefsystem_nach_fehler = einstellung(z, "sperre_pruefsystem_nach_fehler", false);
             sperre_pruefsystem_nach_fehler_anzahl = einstellung(z, "sperre_pruefsystem_nach_fehler_anzahl", 3);
             system_sperre = einstellung(z, "system_sperre", false);
+            check_modultyp();
         }
 
         /// <summary>Zeigt die Konfiguration in den Schrank-Labels: Schaltschranktyp und Adaptercodierung.</summary>
@@ -174,6 +175,7 @@ namespace Prüfsystem
             Valdalio_DB_server = einstellung(z, "Valdalio_DB_server", "");
             Valdalio_DB_pruefgeraet_nr = einstellung(z, "Valdalio_DB_pruefgeraet_nr", "");
             Valdalio_DB_File_Pfad = einstellung(z, "Valdalio_DB_File_Pfad", "");
+            if (Valdalio_DB_File_Pfad != "") Valdalio_DB_File_Pfad = Path.Combine(config_dir, Valdalio_DB_File_Pfad);
             Valdalio_DB_Proc_Station = einstellung(z, "Valdalio_DB_Proc_Station", "").Split(',').Select(s => s.Trim()).Where(s => s != "").ToList();
             provider = einstellung(z, "provider", "");
             intern_db = einstellung(z, "intern_db", "");

@@ -235,10 +235,23 @@ namespace Prüfsystem
         /// <summary>Die Testmodus-Gruppe allein, mit einem Ablauf wie in kurz_test.</summary>
         private void testModusStartenToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            clear_pruefergebnis();
             Pruefablauf_mvk Prüfablauf = new Pruefablauf_mvk(this, lst_gruppe, lst_pruefung, steuer_multimeter, steuer_io, steuer_netzteil, cls_Mvk, MatrixVisionCam, modul_typ, einheiten);
-            Prüfablauf.pruef_init();
-            Prüfablauf.pruefung_reset();
-            bool ok = Prüfablauf.pruefgruppe_only_testmodus(false);
+            bool ok = false;
+            Thread lauf = new Thread(() =>
+            {
+                Prüfablauf.pruef_init();
+                Prüfablauf.pruefung_reset();
+                ok = Prüfablauf.pruefgruppe_only_testmodus(false);
+            });
+            lauf.Start();
+            while (lauf.IsAlive)
+            {
+                pruefung_laeuft = true;
+                Thread.Sleep(10);
+                Application.DoEvents();
+            }
+            pruefung_laeuft = false;
             MessageBox.Show("Testmodus " + (ok ? "bestanden" : "nicht bestanden"), "TestModus");
         }
 

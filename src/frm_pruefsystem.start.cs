@@ -40,6 +40,12 @@ namespace Prüfsystem
         /// <summary>Schaltet den Prüfstand ab: Netzteil und Modulversorgung aus, Startfreigabe weg.</summary>
         private void frm_pruefsystem_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // Während eines Laufs bricht "Beenden" nur ab (btn_exit_Click); das Fenster bleibt offen.
+            if (pruefung_laeuft)
+            {
+                e.Cancel = true;
+                return;
+            }
             cube_aktualisieren = false;
             trm_input.Stop();
             trm_device.Stop();
@@ -101,7 +107,8 @@ namespace Prüfsystem
                     && (start_ohne_analog_gruppe || ablauf.pruefgruppeAnalog(true))
                     && ablauf.pruefgruppeSoftware(true)
                     && ablauf.pruefgruppeDI()
-                    && ablauf.pruefgruppeDO(true);
+                    && ablauf.pruefgruppeDO(true)
+                    && ablauf.rote_zeilen == 0;
                 ablauf.pruefung_reset();
             }
             else
@@ -113,13 +120,23 @@ namespace Prüfsystem
             {
                 gut++;
                 geprüft_ok = true;
-                this.Invoke(new MethodInvoker(pass));
+                this.Invoke(new MethodInvoker(() =>
+                {
+                    lbl_pass.Visible = true;
+                    lbl_work.Visible = false;
+                    lbl_fail.Visible = false;
+                }));
             }
             else
             {
                 schlecht++;
                 geprüft_ok = false;
-                this.Invoke(new MethodInvoker(fail));
+                this.Invoke(new MethodInvoker(() =>
+                {
+                    lbl_fail.Visible = true;
+                    lbl_work.Visible = false;
+                    lbl_pass.Visible = false;
+                }));
             }
         }
 

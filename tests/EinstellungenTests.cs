@@ -58,9 +58,9 @@ namespace Tests
         [InlineData("ausgabePrüfberichtToolStripMenuItem", "ausgabe", "ausgabe_file_name_FT", "", "ft.txt", "ft.txt")]
         [InlineData("zusatzprüfungenToolStripMenuItem", "zusatzfunktionen", "mac_vergleich_mit_valdalio_db", "0", "1", "True")]
         [InlineData("datenbankToolStripMenuItem", "datenbank", "Valdalio_DB_server", "127.0.0.1", "localhost", "localhost")]
-        [InlineData("tsm_geraet_ip", "geraete_ip", "mvk_ip", "127.0.0.1", "127.0.0.2", "127.0.0.2")]
-        [InlineData("TSM_edit_mvk", "geraete_ip", "mvk_ip", "127.0.0.1", "127.0.0.3", "127.0.0.3")]
-        [InlineData("TSM_ida100", "geraete_ip", "mvk_ip2", "127.0.0.1", "127.0.0.4", "127.0.0.4")]
+        [InlineData("tsm_geraet_ip", "geraete_ip", "mvk_ip", "127.0.0.1", "localhost", "localhost")]
+        [InlineData("TSM_edit_mvk", "geraete_ip", "mvk_ip", "127.0.0.1", "127.0.0.1:1", "127.0.0.1:1")]
+        [InlineData("TSM_ida100", "geraete_ip", "mvk_ip2", "127.0.0.1", "127.0.0.1:2", "127.0.0.1:2")]
         public void Editor_speichert_und_der_Lader_liest_neu(string menue, string schluessel, string name, string alt, string neu, string feldwert)
         {
             string dir = Umgebung.NeuerConfigOrdner();

@@ -69,6 +69,28 @@ namespace Tests
             finally { Umgebung.Beende(f); }
         }
 
+        /// <summary>Mit "Bei Fehler Prüfung fortsetzen" laufen alle Gruppen, aber ein Teil mit roter Zeile bleibt schlecht.</summary>
+        [Fact]
+        public void Bei_Fehler_fortsetzen_zaehlt_ein_schlechtes_Teil_schlecht()
+        {
+            string dir = Umgebung.NeuerConfigOrdner();
+            string wait = dir + "wait_Laufzeit_aktual_mvk.aim";
+            File.WriteAllLines(wait, File.ReadAllLines(wait).Select(z => z.Split(';')[0] + ";1"));
+            Umgebung.Pruefstand(dir, bank("pruefstand_schlecht.aim"));
+            frm_pruefsystem f = Umgebung.Starte(dir);
+            try
+            {
+                for (int i = 0; i < 50 && !Oberflaeche.Run(() => f.HFT); i++) System.Threading.Thread.Sleep(100);
+                Oberflaeche.Run(() => f.ignore_error = true);
+                var only_pruefung = typeof(frm_pruefsystem).GetMethod("only_pruefung", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                var lauf = new System.Threading.Thread(() => only_pruefung.Invoke(f, null));
+                lauf.Start();
+                while (lauf.IsAlive) Oberflaeche.Run(() => System.Threading.Thread.Sleep(10));
+                Assert.Equal(new object[] { 0, 1, false, 6 }, Oberflaeche.Run(() => new object[] { f.gut, f.schlecht, f.geprüft_ok, f.lst_gruppe.Items.Count }));
+            }
+            finally { Umgebung.Beende(f); }
+        }
+
         [Fact]
         public void Ein_leeres_Auftragsfeld_wird_abgewiesen()
         {
