@@ -30,7 +30,7 @@ namespace Prüfsystem
             Text = titel;
             Width = 700;
             Height = 500;
-            StartPosition = FormStartPosition.CenterParent;
+            StartPosition = FormStartPosition.CenterScreen;
 
             grd_werte.Dock = DockStyle.Fill;
             grd_werte.Columns.Add("name", "Name");

@@ -170,7 +170,7 @@ namespace Prüfsystem
 
         private void debugLogAnzeigenToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            using (Form fenster = new Form { Text = "Debug-Log", Width = 700, Height = 500, StartPosition = FormStartPosition.CenterParent })
+            using (Form fenster = new Form { Text = "Debug-Log", Width = 700, Height = 500, StartPosition = FormStartPosition.CenterScreen })
             {
                 ListBox zeilen = new ListBox { Dock = DockStyle.Fill, HorizontalScrollbar = true };
                 foreach (object zeile in allg.lst_debug_log.Items) zeilen.Items.Add(zeile.ToString());

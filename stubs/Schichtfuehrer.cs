@@ -257,7 +257,7 @@ namespace BIB_Schichtfuehrer
         {
             Text = "Schichtführer - Log";
             Size = new Size(900, 500);
-            StartPosition = FormStartPosition.CenterParent;
+            StartPosition = FormStartPosition.CenterScreen;
             lst_log = new ListView { View = View.Details, FullRowSelect = true, Dock = DockStyle.Fill };
             foreach (string spalte in new[] { "Datum", "Auftrag", "Text", "Benutzer", "Ergebnis" })
                 lst_log.Columns.Add(spalte, spalte == "Text" ? 400 : 120);
