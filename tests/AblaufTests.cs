@@ -15,7 +15,7 @@ namespace Tests
         static frm_pruefsystem starte(string pruefstand, out string dir)
         {
             dir = Umgebung.NeuerConfigOrdner();
-            Umgebung.Pruefstand(dir, File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, pruefstand)));
+            Umgebung.Pruefstand(dir, File.ReadAllLines(Path.Combine(Umgebung.Ordner, pruefstand)));
             return Umgebung.Starte(dir);
         }
 

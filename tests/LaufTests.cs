@@ -22,7 +22,7 @@ namespace Tests
             }
         }
 
-        static string[] bank(string name) { return File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name)); }
+        static string[] bank(string name) { return File.ReadAllLines(Path.Combine(Umgebung.Ordner, name)); }
 
         [Fact]
         public void Auftrag_erfassen_prueft_Teil_fuer_Teil_bis_zur_Menge_guter_Teile()

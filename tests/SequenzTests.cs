@@ -18,7 +18,7 @@ namespace Tests
             string dir = Umgebung.NeuerConfigOrdner();
             string wait = dir + "wait_Laufzeit_aktual_mvk.aim";
             File.WriteAllLines(wait, File.ReadAllLines(wait).Select(z => z.Split(';')[0] + ";1"));
-            Umgebung.Pruefstand(dir, File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, bank)));
+            Umgebung.Pruefstand(dir, File.ReadAllLines(Path.Combine(Umgebung.Ordner, bank)));
             vorbereiten?.Invoke(dir);
             frm_pruefsystem f = Umgebung.Starte(dir);
             for (int i = 0; i < 50 && !Oberflaeche.Run(() => f.HFT); i++) Thread.Sleep(100);
@@ -133,7 +133,7 @@ namespace Tests
                 GruppeEndet(f, "P1 - Analog", "Fehler", Color.Red);
                 Assert.Empty(Zeilen(f.lst_pruefung));
 
-                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", "toleranzen_mvk_16.aim"), f.config_dir + "toleranzen_mvk_16.aim");
+                File.Copy(Path.Combine(Umgebung.Ordner, "config", "toleranzen_mvk_16.aim"), f.config_dir + "toleranzen_mvk_16.aim");
                 Oberflaeche.Run(() => f.lst_gruppe.Items.Clear());
                 Assert.True(Gruppe(f, "Testmodus"));
                 Assert.Contains(Oberflaeche.Gezeigt(), g => g.Contains("Fehler in Funktion: get_wait_laufzeitdaten") && g.Contains("Keine Wartezeit für: P1.1.2 - Produkt-Typ AD-Wert Slave"));

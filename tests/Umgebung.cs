@@ -8,7 +8,9 @@ namespace Tests
     /// <summary>Ein eigener Einstellungsordner und eine Prüfstand-Datei je Test, und das Hauptfenster wie Program.Main es startet.</summary>
     static class Umgebung
     {
-        static readonly string mitgeliefert = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config");
+        /// <summary>Der Ordner der Tests (mit dem Programm, den Prüfstand-Dateien und config/).</summary>
+        public static readonly string Ordner = Path.GetDirectoryName(typeof(Umgebung).Assembly.Location);
+        static readonly string mitgeliefert = Path.Combine(Ordner, "config");
 
         /// <summary>Eine Kopie der mitgelieferten Einstellungen in einem neuen Ordner (mit Trenner am Ende).</summary>
         public static string NeuerConfigOrdner()
