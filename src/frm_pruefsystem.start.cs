@@ -21,7 +21,6 @@ namespace Prüfsystem
             Application.DoEvents();
 
             lade_alle_einstellungen();
-            check_modultyp();
             aktu_geraete_status(false);
             Label_configuration();
 
