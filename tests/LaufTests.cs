@@ -24,18 +24,22 @@ namespace Tests
 
         static string[] bank(string name) { return File.ReadAllLines(Path.Combine(Umgebung.Ordner, name)); }
 
+        /// <summary>Prüft ein Teil wie pruefung_neu: only_pruefung auf einem Arbeitsthread, die Oberfläche läuft weiter.</summary>
+        internal static void Pruefe(frm_pruefsystem f)
+        {
+            var only_pruefung = typeof(frm_pruefsystem).GetMethod("only_pruefung", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            var lauf = new System.Threading.Thread(() => only_pruefung.Invoke(f, null));
+            lauf.Start();
+            while (lauf.IsAlive) Oberflaeche.Run(() => System.Threading.Thread.Sleep(10));
+        }
+
         [Fact]
         public void Auftrag_erfassen_prueft_Teil_fuer_Teil_bis_zur_Menge_guter_Teile()
         {
-            string dir = Umgebung.NeuerConfigOrdner();
-            string wait = dir + "wait_Laufzeit_aktual_mvk.aim";
-            File.WriteAllLines(wait, File.ReadAllLines(wait).Select(z => z.Split(';')[0] + ";1"));
-            Umgebung.Pruefstand(dir, bank("pruefstand_gut.aim"));
-            frm_pruefsystem f = Umgebung.Starte(dir);
-            string s = "L" + DateTime.Now.Ticks;
+            frm_pruefsystem f = SequenzTests.Starte("pruefstand_gut.aim");
+            string dir = f.config_dir, s = "L" + DateTime.Now.Ticks;
             try
             {
-                for (int i = 0; i < 50 && !Oberflaeche.Run(() => f.HFT); i++) System.Threading.Thread.Sleep(100);
                 Oberflaeche.Antworte<frm_erfassung>(d => { d.txt_artikelnummer.Text = "4711"; d.txt_auftragsnummer.Text = "A1"; d.txt_menge.Text = "2"; d.btn_ok.PerformClick(); });
                 for (int teil = 1; teil <= 4; teil++)
                 {
@@ -73,19 +77,11 @@ namespace Tests
         [Fact]
         public void Bei_Fehler_fortsetzen_zaehlt_ein_schlechtes_Teil_schlecht()
         {
-            string dir = Umgebung.NeuerConfigOrdner();
-            string wait = dir + "wait_Laufzeit_aktual_mvk.aim";
-            File.WriteAllLines(wait, File.ReadAllLines(wait).Select(z => z.Split(';')[0] + ";1"));
-            Umgebung.Pruefstand(dir, bank("pruefstand_schlecht.aim"));
-            frm_pruefsystem f = Umgebung.Starte(dir);
+            frm_pruefsystem f = SequenzTests.Starte("pruefstand_schlecht.aim");
             try
             {
-                for (int i = 0; i < 50 && !Oberflaeche.Run(() => f.HFT); i++) System.Threading.Thread.Sleep(100);
                 Oberflaeche.Run(() => f.ignore_error = true);
-                var only_pruefung = typeof(frm_pruefsystem).GetMethod("only_pruefung", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-                var lauf = new System.Threading.Thread(() => only_pruefung.Invoke(f, null));
-                lauf.Start();
-                while (lauf.IsAlive) Oberflaeche.Run(() => System.Threading.Thread.Sleep(10));
+                Pruefe(f);
                 Assert.Equal(new object[] { 0, 1, false, 6 }, Oberflaeche.Run(() => new object[] { f.gut, f.schlecht, f.geprüft_ok, f.lst_gruppe.Items.Count }));
             }
             finally { Umgebung.Beende(f); }

@@ -13,7 +13,7 @@ namespace Tests
     public class SequenzTests
     {
         /// <summary>Das Hauptfenster mit kurzen Wartezeiten, der Prüfstand-Datei bank und Modultyp 0, nachdem trm_device HFT gesetzt hat.</summary>
-        static frm_pruefsystem Starte(string bank, Action<string> vorbereiten = null)
+        internal static frm_pruefsystem Starte(string bank, Action<string> vorbereiten = null)
         {
             string dir = Umgebung.NeuerConfigOrdner();
             string wait = dir + "wait_Laufzeit_aktual_mvk.aim";

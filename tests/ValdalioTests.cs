@@ -156,10 +156,7 @@ namespace Tests
             {
                 Eintrag(f, "postgresql", serial, "S2", "00 0F 9E AA BB CC");
                 Oberflaeche.Run(() => { f.lbl_serial.Text = serial; f.modul_typ = 0; f.mac_modul = ""; });
-                var only_pruefung = typeof(frm_pruefsystem).GetMethod("only_pruefung", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-                var lauf = new System.Threading.Thread(() => only_pruefung.Invoke(f, null));
-                lauf.Start();
-                while (lauf.IsAlive) Oberflaeche.Run(() => System.Threading.Thread.Sleep(10));
+                LaufTests.Pruefe(f);
                 Assert.Equal("000f9eaabbcc", Oberflaeche.Run(() => f.mac_modul));
             }
             finally { Umgebung.Beende(f); }
