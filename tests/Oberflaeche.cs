@@ -92,6 +92,24 @@ namespace Tests
 
         static bool beschaeftigt;
         static readonly HashSet<Form> beantwortet = new HashSet<Form>();
+        static readonly HashSet<Form> gesehen = new HashSet<Form>();
+
+        /// <summary>
+        /// Gibt die geschlossenen Dialoge frei, solange ihr Besitzer noch lebt: Monos Finalizer eines
+        /// Dialogs legt sonst beim Prozessende das schon freigegebene Hauptfenster neu aus und bricht ab.
+        /// </summary>
+        public static void Freigeben()
+        {
+            Run(() =>
+            {
+                foreach (Form f in gesehen.Where(f => !f.Visible).ToList())
+                {
+                    f.Dispose();
+                    gesehen.Remove(f);
+                    beantwortet.Remove(f);
+                }
+            });
+        }
 
         static void beantworten()
         {
@@ -101,6 +119,7 @@ namespace Tests
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
+                    if (f != wirt) gesehen.Add(f);
                     if (f == wirt || !f.Visible || !f.Modal || !beantwortet.Add(f)) continue;
                     string name = ist_meldung(f) ? meldungstext(f) : f.GetType().Name + ": " + f.Text;
                     lock (gezeigt) gezeigt.Add(name);

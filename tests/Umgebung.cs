@@ -44,6 +44,7 @@ namespace Tests
 
         public static void Beende(frm_pruefsystem f)
         {
+            Oberflaeche.Freigeben();
             Oberflaeche.Run(() => f.Close());
         }
     }
