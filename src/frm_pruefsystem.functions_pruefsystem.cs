@@ -890,6 +890,9 @@ namespace Prüfsystem
             }
             else
             {
+                schlecht++;
+                geprüft_ok = false;
+                this.Invoke(new MethodInvoker(() => { lbl_fail.Visible = true; lbl_work.Visible = false; lbl_pass.Visible = false; }));
                 MessageBox.Show("Ablauf Error: " + debug_ret);
             }
         }

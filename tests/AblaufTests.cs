@@ -103,13 +103,15 @@ namespace Tests
         }
 
         [Fact]
-        public void Fehlende_oder_falsche_Ablaufdatei_meldet_Ablauf_Error()
+        public void Fehlende_oder_falsche_Ablaufdatei_meldet_Ablauf_Error_und_zaehlt_das_Teil_schlecht()
         {
             frm_pruefsystem f = starte("pruefstand_ablauf_gut.aim", out string dir);
             try
             {
+                starten(f);
                 f.Plasma_ablauf_name = "fehlt";
                 starten(f);
+                Assert.True(Oberflaeche.Run(() => f.lbl_fail.Visible && !f.lbl_pass.Visible && !f.lbl_work.Visible && !f.geprüft_ok && f.gut == 1 && f.schlecht == 1));
                 File.WriteAllLines(dir + "kaputt.aim", new[] { "G;Spannung;1;2;get_volt:112" });
                 f.Plasma_ablauf_name = "kaputt";
                 starten(f);
@@ -117,7 +119,7 @@ namespace Tests
                 Assert.Equal(2, meldungen.Length);
                 Assert.Contains("fehlt.aim", meldungen[0]);
                 Assert.Contains("Zeile 1: unbekannte Aktion get_volt:112", meldungen[1]);
-                Assert.True(Oberflaeche.Run(() => !f.IsDisposed && !f.lbl_pass.Visible && !f.lbl_fail.Visible && f.gut + f.schlecht == 0));
+                Assert.True(Oberflaeche.Run(() => !f.IsDisposed && f.lbl_fail.Visible && f.schlecht == 2));
             }
             finally { Umgebung.Beende(f); }
         }
