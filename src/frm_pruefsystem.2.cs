@@ -716,6 +716,7 @@ namespace Prüfsystem
 
             menuStrip1.Enabled = true;
             btn_exit.Visible = true;
+            pruefung_laeuft = false;
             reinit_prüfung(false);
             only_testmodus_test = false;
         }
