@@ -201,7 +201,8 @@ namespace Prüfsystem
                 MessageBox.Show(titel + " nicht gefunden: " + datei, "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            Process.Start(datei);
+            try { Process.Start(datei); }
+            catch (Exception ex) { MessageBox.Show(ex.Message, "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error); }
         }
 
         private void anleitungToolStripMenuItem_Click(object sender, EventArgs e)

@@ -214,5 +214,39 @@ namespace Tests
             }
             finally { Umgebung.Beende(f); Environment.SetEnvironmentVariable("PRUEFSTAND", null); }
         }
+
+        [Fact]
+        public void PowerUp_Testmodus_Slave_Daten_prueft_bis_der_Start_aus_ist_und_laesst_dann_beenden()
+        {
+            frm_pruefsystem f = SequenzTests.Starte("pruefstand_gut.aim", dir => File.AppendAllLines(dir + "pruefstand.aim", new[] { "cubev2;0;1" }));
+            Oberflaeche.Antworte<frm_Meldungen>(d => d.btn_ok.PerformClick());
+            Oberflaeche.Run(() =>
+            {
+                Timer t = new Timer { Interval = 100 };
+                t.Tick += (s, e) => { if (f.gut + f.schlecht == 0) return; t.Stop(); File.AppendAllLines(f.config_dir + "pruefstand.aim", new[] { "cubev2;0;0" }); };
+                t.Start();
+                f.TSM_powerUpTestmodusSlaveDatenToolStripMenuItem.PerformClick();
+            });
+            Assert.True(Oberflaeche.Run(() => f.gut >= 1 && f.menuStrip1.Enabled && f.btn_exit.Visible));
+            Oberflaeche.Freigeben();
+            Oberflaeche.Run(() => f.btn_exit.PerformClick());
+            Assert.True(Oberflaeche.Run(() => f.IsDisposed || !f.Visible));
+        }
+
+        [Fact]
+        public void Anleitung_die_sich_nicht_oeffnen_laesst_meldet_den_Grund()
+        {
+            string dir = Umgebung.NeuerConfigOrdner();
+            File.WriteAllText(dir + "handbuch.pdf", "%PDF-1.4");
+            File.WriteAllLines(dir + "allgemein.aim", File.ReadAllLines(dir + "allgemein.aim").Select(z => z == "anleitung;" ? "anleitung;handbuch.pdf" : z));
+            frm_pruefsystem f = Umgebung.Starte(dir);
+            try
+            {
+                Klick(f.anleitungToolStripMenuItem);
+                Assert.Contains(Oberflaeche.Gezeigt(), m => m.EndsWith(" | Fehler") && !m.Contains("nicht gefunden"));
+                Assert.False(Oberflaeche.Run(() => f.IsDisposed));
+            }
+            finally { Umgebung.Beende(f); }
+        }
     }
 }
