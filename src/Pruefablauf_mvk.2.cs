@@ -52,8 +52,9 @@ namespace Prüfsystem
                         item.BackColor = System.Drawing.Color.Red;
                         einzelpruefung_add(item);
                         // With ignore_error set, the failure stays in the list as red and the step
-                        // carries on with the measurement.
+                        // carries on with the measurement in a row of its own.
                         if (!Hauptfenster.ignore_error) return false;
+                        item = new ListViewItem();
                     }
                 // Waits one second after a successful init before the output is switched, then 100
                 // ms for it to settle before measuring.
@@ -61,8 +62,7 @@ namespace Prüfsystem
                 ida100.setDO(0x00, 0x08);
                 Thread.Sleep(100);
                 // Multimeter channel 113 is read in its 100 V range. A reading that cannot be
-                // converted throws. Only InvalidCastException is caught below, so other exceptions
-                // leave this method.
+                // converted throws, and the handler below resets the bench.
                 double wert = Convert.ToDouble(steuer_multimeter.get_volt(113, "100V"));
                 item.Text = "Spannung Erweiterungsmodul UA - Prüfung US=24V und UA=20V";
                 item.SubItems.Add(FindePraefix(min, "V").ToString());
@@ -76,6 +76,7 @@ namespace Prüfsystem
                 {
                     item.BackColor = System.Drawing.Color.YellowGreen;
                     einzelpruefung_add(item);
+                    ida100.setDO(0x00, 0x00);
                     return true;
                 }
                 else
@@ -84,12 +85,12 @@ namespace Prüfsystem
                     einzelpruefung_add(item);
                     if (!Hauptfenster.ignore_error) return false;
                     // Reached only when errors are ignored. The output is cleared here before
-                    // moving on, while the pass path above leaves it as set.
+                    // moving on, as on the pass path above.
                     ida100.setDO(0x00, 0x00);
                     return true;
                 }
             }
-            catch (InvalidCastException e)
+            catch (Exception e) when (!(e is ThreadAbortException))
             {
                 pruefung_reset();
                 MessageBox.Show("Fehler in Funktion: Pruefung1_3_2 Meldung: \n" + e.Message, "Interner Fehler",
@@ -143,7 +144,7 @@ namespace Prüfsystem
                     return true;
                 }
             }
-            catch (InvalidCastException e)
+            catch (Exception e) when (!(e is ThreadAbortException))
             {
                 pruefung_reset();
                 MessageBox.Show("Fehler in Funktion: Pruefung1_3_5 Meldung: \n" + e.Message, "Interner Fehler",
@@ -226,7 +227,7 @@ namespace Prüfsystem
                     return true;
                 }
             }
-            catch (InvalidCastException e)
+            catch (Exception e) when (!(e is ThreadAbortException))
             {
                 pruefung_reset();
                 MessageBox.Show("Fehler in Funktion: Pruefung1_3_3 Meldung: \n" + e.Message, "Interner Fehler",
@@ -302,7 +303,7 @@ namespace Prüfsystem
                     return true;
                 }
             }
-            catch (InvalidCastException e)
+            catch (Exception e) when (!(e is ThreadAbortException))
             {
                 pruefung_reset();
                 MessageBox.Show("Fehler in Funktion: Pruefung1_3_4 Meldung: \n" + e.Message, "Interner Fehler",
@@ -353,7 +354,7 @@ namespace Prüfsystem
                     return true;
                 }
             }
-            catch (InvalidCastException e)
+            catch (Exception e) when (!(e is ThreadAbortException))
             {
                 pruefung_reset();
                 MessageBox.Show("Fehler in Funktion: Pruefung1_3_wait_OK Meldung: \n" + e.Message, "Interner Fehler",
@@ -528,7 +529,7 @@ namespace Prüfsystem
                 // for module types outside 2 and 3.
                 return true;
             }
-            catch (InvalidCastException e)
+            catch (Exception e) when (!(e is ThreadAbortException))
             {
                 pruefung_reset();
                 MessageBox.Show("Fehler in Funktion: IDA_100_preufung_DI_0 Meldung: \n" + e.Message, "Interner Fehler",
@@ -565,10 +566,10 @@ namespace Prüfsystem
                 item.SubItems.Add("x00xxx0x000xxxxx");
                 if ((!check_modul_init()) && (!check_modul_init()))
                 {
-                    item = new ListViewItem();
-                    item.SubItems.Add("comm failed");
-                    item.BackColor = System.Drawing.Color.Red;
-                    einzelpruefung_add(item);
+                    ListViewItem item_err = (ListViewItem)item.Clone();
+                    item_err.SubItems.Add("comm failed");
+                    item_err.BackColor = System.Drawing.Color.Red;
+                    einzelpruefung_add(item_err);
                     if (!Hauptfenster.ignore_error) return false;
                 }
                 Thread.Sleep(1000);
@@ -576,9 +577,10 @@ namespace Prüfsystem
                 // fail, so one successful read is enough.
                 if ((!ida100.aktualisiere_laufzeitdaten()) & (!ida100.aktualisiere_laufzeitdaten()))
                 {
-                    item.SubItems.Add("comm failed");
-                    item.BackColor = System.Drawing.Color.Red;
-                    einzelpruefung_add(item);
+                    ListViewItem item_err = (ListViewItem)item.Clone();
+                    item_err.SubItems.Add("comm failed");
+                    item_err.BackColor = System.Drawing.Color.Red;
+                    einzelpruefung_add(item_err);
                     if (!Hauptfenster.ignore_error) return false;
                 }
                 // The 16-character bit string is read even after a failed read when errors are
@@ -602,7 +604,7 @@ namespace Prüfsystem
                     return true;
                 }
             }
-            catch (InvalidCastException e)
+            catch (Exception e) when (!(e is ThreadAbortException))
             {
                 pruefung_reset();
                 MessageBox.Show("Fehler in Funktion: IDA_100_preufung_DI_1 Meldung: \n" + e.Message, "Interner Fehler",
@@ -635,10 +637,10 @@ namespace Prüfsystem
                 item.SubItems.Add("x11xxx1x111xxxxx");
                 if ((!check_modul_init()) && (!check_modul_init()))
                 {
-                    item = new ListViewItem();
-                    item.SubItems.Add("comm failed");
-                    item.BackColor = System.Drawing.Color.Red;
-                    einzelpruefung_add(item);
+                    ListViewItem item_err = (ListViewItem)item.Clone();
+                    item_err.SubItems.Add("comm failed");
+                    item_err.BackColor = System.Drawing.Color.Red;
+                    einzelpruefung_add(item_err);
                     if (!Hauptfenster.ignore_error) return false;
                 }
                 Thread.Sleep(1000);
@@ -646,9 +648,10 @@ namespace Prüfsystem
                 // both fail.
                 if ((!ida100.aktualisiere_laufzeitdaten()) & (!ida100.aktualisiere_laufzeitdaten()))
                 {
-                    item.SubItems.Add("comm failed");
-                    item.BackColor = System.Drawing.Color.Red;
-                    einzelpruefung_add(item);
+                    ListViewItem item_err = (ListViewItem)item.Clone();
+                    item_err.SubItems.Add("comm failed");
+                    item_err.BackColor = System.Drawing.Color.Red;
+                    einzelpruefung_add(item_err);
                     if (!Hauptfenster.ignore_error) return false;
                 }
                 binaer = ida100.getLaufzeitWert_string(4, 16);
@@ -669,7 +672,7 @@ namespace Prüfsystem
                     return true;
                 }
             }
-            catch (InvalidCastException e)
+            catch (Exception e) when (!(e is ThreadAbortException))
             {
                 pruefung_reset();
                 MessageBox.Show("Fehler in Funktion: IDA_100_preufung_DI_2 Meldung: \n" + e.Message, "Interner Fehler",
@@ -833,7 +836,7 @@ namespace Prüfsystem
                 steuer_io.reset_Xports_DI();
                 return true;
             }
-            catch (InvalidCastException e)
+            catch (Exception e) when (!(e is ThreadAbortException))
             {
                 pruefung_reset();
                 MessageBox.Show("Fehler in Funktion: IDA_100_preufung_DI_3 Meldung: \n" + e.Message, "Interner Fehler",

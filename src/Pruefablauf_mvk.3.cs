@@ -33,8 +33,8 @@ namespace Prüfsystem
             string[] values = toleranzen[6].Split(';');
             // NumberStyles.Any with no culture argument parses with the current thread culture, so
             // the decimal separator in the tolerance row must match the station's regional
-            // settings. A FormatException from here is not caught by the InvalidCastException
-            // handler below.
+            // settings. A FormatException from here is not caught by the handler below, which
+            // covers only the try block.
             double wert1_von = double.Parse(values[1], System.Globalization.NumberStyles.Any);
             double wert1_bis = double.Parse(values[2], System.Globalization.NumberStyles.Any);
 
@@ -63,8 +63,8 @@ namespace Prüfsystem
                     // Each pattern clears a single bit to route one pin to the meter: bit 2 for
                     // IA, bit 4 for IB and bit 6 for UB. The second pattern stays all ones.
                     steuer_io.set_bitmuster_DI("11111011", "11111111");
-                    // This wait lets the switching settle before the reading. The IB and UB
-                    // readings below follow their pattern change without this wait.
+                    // This wait lets the switching settle before the reading, as it does for IB
+                    // and UB below.
                     Thread.Sleep(100);
                     messwert = steuer_multimeter.get_volt(108, "30V");
 
@@ -96,6 +96,7 @@ namespace Prüfsystem
 
                     // Spannungsmessung IB
                     steuer_io.set_bitmuster_DI("11101111", "11111111");
+                    Thread.Sleep(100);
                     messwert = steuer_multimeter.get_volt(108, "30V");
 
 
@@ -122,6 +123,7 @@ namespace Prüfsystem
 
                     // Spannungsmessung UB
                     steuer_io.set_bitmuster_DI("10111111", "11111111");
+                    Thread.Sleep(100);
                     messwert = steuer_multimeter.get_volt(108, "30V");
 
 
@@ -153,7 +155,7 @@ namespace Prüfsystem
                 steuer_io.reset_Xports_DI();
                 return true;
             }
-            catch (InvalidCastException ex)
+            catch (Exception ex) when (!(ex is ThreadAbortException))
             {
                 pruefung_reset();
                 MessageBox.Show("Fehler in Funktion: IDA_100_preufung_DI_0_erw " +
@@ -210,10 +212,10 @@ namespace Prüfsystem
 
                 if (!check_modul_init() && !check_modul_init())
                 {
-                    einzelpruefung = new ListViewItem();
-                    einzelpruefung.SubItems.Add("comm failed");
-                    einzelpruefung.BackColor = System.Drawing.Color.Red;
-                    einzelpruefung_add(einzelpruefung);
+                    ListViewItem item_err = (ListViewItem)einzelpruefung.Clone();
+                    item_err.SubItems.Add("comm failed");
+                    item_err.BackColor = System.Drawing.Color.Red;
+                    einzelpruefung_add(item_err);
                     if (!Hauptfenster.ignore_error) return false;
                 }
 
@@ -225,14 +227,15 @@ namespace Prüfsystem
                 // Werte der Laufzetldaten: Byte: 4..7 Prüfen 
                 if (!ida100.aktualisiere_laufzeitdaten() & !ida100.aktualisiere_laufzeitdaten())
                 {
-                    einzelpruefung.SubItems.Add("comm failed");
-                    einzelpruefung.BackColor = System.Drawing.Color.Red;
-                    einzelpruefung_add(einzelpruefung);
+                    ListViewItem item_err = (ListViewItem)einzelpruefung.Clone();
+                    item_err.SubItems.Add("comm failed");
+                    item_err.BackColor = System.Drawing.Color.Red;
+                    einzelpruefung_add(item_err);
                     if (!Hauptfenster.ignore_error) return false;
                 }
                 // This reads the runtime data from byte 4 as a 16-character bit string. Positions
                 // 0, 2 and 7 are the IA, IB and UB inputs checked below. A string shorter than 8
-                // characters throws IndexOutOfRangeException, which is not caught here.
+                // characters throws IndexOutOfRangeException, which the handler below catches.
                 messwert = ida100.getLaufzeitWert_string(4, 16);
                 einzelpruefung.SubItems.Add(messwert); // damit das Ergebnis im Prüfprotokoll erscheint
                 hold_pruef(einzelpruefung.Text, messwert);
@@ -251,7 +254,7 @@ namespace Prüfsystem
                 }
                 return true;
             }
-            catch (InvalidCastException ex)
+            catch (Exception ex) when (!(ex is ThreadAbortException))
             {
                 pruefung_reset();
                 MessageBox.Show("Fehler in Funktion: IDA_100_preufung_DI_1_erw " +
@@ -280,9 +283,9 @@ namespace Prüfsystem
             if (auto_ablauf == false) pruefung_reset();
 
             steuer_netzteil.set_curr("0.500", "0.500", false);
-            // The second output is at 24 V, the first at 18 V. This is the lower on threshold, so
-            // the inputs must read 1.
-            steuer_netzteil.set_volt("18.000", "24.000", false);
+            // The first output stays at 24 V, the second is at 18 V. This is the lower on
+            // threshold, so the inputs must read 1.
+            steuer_netzteil.set_volt("24.000", "18.000", false);
             steuer_netzteil.set_output(true, true, false, false);
             steuer_io.set_modul_versorgung(true, false, true, false);
 
@@ -297,10 +300,10 @@ namespace Prüfsystem
 
                 if (!check_modul_init() && !check_modul_init())
                 {
-                    einzelpruefung = new ListViewItem();
-                    einzelpruefung.SubItems.Add("comm failed");
-                    einzelpruefung.BackColor = System.Drawing.Color.Red;
-                    einzelpruefung_add(einzelpruefung);
+                    ListViewItem item_err = (ListViewItem)einzelpruefung.Clone();
+                    item_err.SubItems.Add("comm failed");
+                    item_err.BackColor = System.Drawing.Color.Red;
+                    einzelpruefung_add(item_err);
                     if (!Hauptfenster.ignore_error) return false;
                 }
 
@@ -310,9 +313,10 @@ namespace Prüfsystem
                 // Werte der Laufzetldaten: Byte: 4..7 Prüfen 
                 if (!ida100.aktualisiere_laufzeitdaten() & !ida100.aktualisiere_laufzeitdaten())
                 {
-                    einzelpruefung.SubItems.Add("comm failed");
-                    einzelpruefung.BackColor = System.Drawing.Color.Red;
-                    einzelpruefung_add(einzelpruefung);
+                    ListViewItem item_err = (ListViewItem)einzelpruefung.Clone();
+                    item_err.SubItems.Add("comm failed");
+                    item_err.BackColor = System.Drawing.Color.Red;
+                    einzelpruefung_add(item_err);
                     if (!Hauptfenster.ignore_error) return false;
                 }
                 messwert = ida100.getLaufzeitWert_string(4, 16);
@@ -334,7 +338,7 @@ namespace Prüfsystem
                 }
                 return true;
             }
-            catch (InvalidCastException ex)
+            catch (Exception ex) when (!(ex is ThreadAbortException))
             {
                 pruefung_reset();
                 MessageBox.Show("Fehler in Funktion: IDA_100_preufung_DI_2_erw " +
@@ -453,7 +457,7 @@ namespace Prüfsystem
                 steuer_io.reset_Xports_DI();
                 return true;
             }
-            catch (InvalidCastException ex)
+            catch (Exception ex) when (!(ex is ThreadAbortException))
             {
                 pruefung_reset();
                 MessageBox.Show("Fehler in Funktion: IDA_100_preufung_DI_3_erw " +
@@ -589,7 +593,7 @@ namespace Prüfsystem
                 ida100.setDO(0, 0);
                 return true;
             }
-            catch (InvalidCastException ex)
+            catch (Exception ex) when (!(ex is ThreadAbortException))
             {
                 pruefung_reset();
                 MessageBox.Show("Fehler in Funktion: IDA_100_preufung_DO_1_erw " +
@@ -717,7 +721,7 @@ namespace Prüfsystem
                 ida100.setDO(0, 0);
                 return true;
             }
-            catch (InvalidCastException ex)
+            catch (Exception ex) when (!(ex is ThreadAbortException))
             {
                 pruefung_reset();
                 MessageBox.Show("Fehler in Funktion: IDA_100_preufung_DO_1 " +
@@ -768,22 +772,23 @@ namespace Prüfsystem
                 einzelpruefung.SubItems.Add(messwert1_bis);
 
 
-                // The communication check runs twice in a row, each time with a retry. A failure
-                // in the second check replaces the item with an unnamed one.
+                // The communication check runs twice in a row, each time with a retry. Each failure
+                // adds its own "comm failed" row.
                 if (!check_modul_init() && !check_modul_init())
                 {
-                    einzelpruefung.SubItems.Add("comm failed");
-                    einzelpruefung.BackColor = System.Drawing.Color.Red;
-                    einzelpruefung_add(einzelpruefung);
+                    ListViewItem item_err = (ListViewItem)einzelpruefung.Clone();
+                    item_err.SubItems.Add("comm failed");
+                    item_err.BackColor = System.Drawing.Color.Red;
+                    einzelpruefung_add(item_err);
                     if (!Hauptfenster.ignore_error) return false;
                 }
 
                 if (!check_modul_init() && !check_modul_init())
                 {
-                    einzelpruefung = new ListViewItem();
-                    einzelpruefung.SubItems.Add("comm failed");
-                    einzelpruefung.BackColor = System.Drawing.Color.Red;
-                    einzelpruefung_add(einzelpruefung);
+                    ListViewItem item_err = (ListViewItem)einzelpruefung.Clone();
+                    item_err.SubItems.Add("comm failed");
+                    item_err.BackColor = System.Drawing.Color.Red;
+                    einzelpruefung_add(item_err);
                     if (!Hauptfenster.ignore_error) return false;
                 }
 
@@ -794,14 +799,15 @@ namespace Prüfsystem
 
                 if (!ida100.aktualisiere_laufzeitdaten() & !ida100.aktualisiere_laufzeitdaten())
                 {
-                    einzelpruefung.SubItems.Add("comm failed");
-                    einzelpruefung.BackColor = System.Drawing.Color.Red;
-                    einzelpruefung_add(einzelpruefung);
+                    ListViewItem item_err = (ListViewItem)einzelpruefung.Clone();
+                    item_err.SubItems.Add("comm failed");
+                    item_err.BackColor = System.Drawing.Color.Red;
+                    einzelpruefung_add(item_err);
                     if (!Hauptfenster.ignore_error) return false;
                 }
                 // This reads the runtime data from byte 1. Substring(7, 8) takes characters 7 to
                 // 14, so the string needs at least 15 characters; a shorter string throws
-                // ArgumentOutOfRangeException, which is not caught here.
+                // ArgumentOutOfRangeException, which the handler below catches.
                 string messwert_eingabe = ida100.getLaufzeitWert_string(1, 16);
                 messwert_eingabe = messwert_eingabe.Substring(7, 8);
 
@@ -823,7 +829,7 @@ namespace Prüfsystem
                 }
                 return true;
             }
-            catch (InvalidCastException ex)
+            catch (Exception ex) when (!(ex is ThreadAbortException))
             {
                 pruefung_reset();
                 MessageBox.Show("Fehler in Funktion: IDA_100_preufung_WEKENN_erw " +
@@ -914,7 +920,7 @@ namespace Prüfsystem
                 }
                 return true;
             }
-            catch (InvalidCastException ex)
+            catch (Exception ex) when (!(ex is ThreadAbortException))
             {
                 pruefung_reset();
                 MessageBox.Show("Fehler in Funktion: preufung1_2_1 " +
@@ -981,7 +987,7 @@ namespace Prüfsystem
 
                 return true;
             }
-            catch (InvalidCastException ex)
+            catch (Exception ex) when (!(ex is ThreadAbortException))
             {
                 pruefung_reset();
                 MessageBox.Show("Fehler in Funktion: preufung1_2_2 " +

@@ -79,7 +79,7 @@ namespace Prüfsystem
                 if (!Hauptfenster.ignore_error) return false;
                 return true;
             }
-            catch (InvalidCastException excpt)
+            catch (Exception excpt) when (!(excpt is ThreadAbortException))
             {
                 pruefung_reset();
                 MessageBox.Show("Fehler in Funktion: preufung1_10_1 Meldung: \n" + excpt.Message, "Interner Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -184,7 +184,7 @@ namespace Prüfsystem
                 }
                 return true;
             }
-            catch (InvalidCastException excpt)
+            catch (Exception excpt) when (!(excpt is ThreadAbortException))
             {
                 pruefung_reset();
                 MessageBox.Show("Fehler in Funktion: preufung1_12_1 Meldung: \n" + excpt.Message, "Interner Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -266,7 +266,7 @@ namespace Prüfsystem
                 }
                 return true;
             }
-            catch (InvalidCastException excpt)
+            catch (Exception excpt) when (!(excpt is ThreadAbortException))
             {
                 pruefung_reset();
                 MessageBox.Show("Fehler in Funktion: preufung1_12_2 Meldung: \n" + excpt.Message, "Interner Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -333,7 +333,7 @@ namespace Prüfsystem
                 if (!Hauptfenster.ignore_error) return false;
                 return true;
             }
-            catch (InvalidCastException excpt)
+            catch (Exception excpt) when (!(excpt is ThreadAbortException))
             {
                 pruefung_reset();
                 MessageBox.Show("Fehler in Funktion: preufung1_13_1 Meldung: \n" + excpt.Message, "Interner Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -399,7 +399,7 @@ namespace Prüfsystem
                 if (!Hauptfenster.ignore_error) return false;
                 return true;
             }
-            catch (InvalidCastException excpt)
+            catch (Exception excpt) when (!(excpt is ThreadAbortException))
             {
                 pruefung_reset();
                 MessageBox.Show("Fehler in Funktion: preufung1_13_2 Meldung: \n" + excpt.Message, "Interner Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -489,10 +489,10 @@ namespace Prüfsystem
                 steuer_io.reset_Xports_DI();
                 return true;
             }
-            catch (InvalidCastException ex)
+            catch (Exception ex) when (!(ex is ThreadAbortException))
             {
-                // Only InvalidCastException is handled here. It resets the test sequence, shows
-                // the message and reports failure.
+                // Any error in the step, such as a reading that is not a number, resets the test
+                // sequence, shows the message and reports failure.
                 pruefung_reset();
                 MessageBox.Show("Fehler in Funktion: preufung2_0_1 Meldung: \n" + ex.Message, "Interner Fehler", MessageBoxButtons.OK,
                                                                               MessageBoxIcon.Error);

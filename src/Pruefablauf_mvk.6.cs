@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using System.Windows.Forms;
 using Prüfsystem.Global;
 
@@ -36,7 +37,7 @@ namespace Prüfsystem
             // The tolerance row is split at ';' and field 0 is skipped. Fields 1 and 2 bound the
             // supply voltage. Fields 3 and 4 are read but not used in this method. A missing field
             // throws IndexOutOfRangeException and bad text throws FormatException. Neither is
-            // caught below, because only InvalidCastException is handled.
+            // caught below, because these parses run before the try block.
             double minVersorg = double.Parse(split[1], System.Globalization.NumberStyles.Any);
             double maxVersorg = double.Parse(split[2], System.Globalization.NumberStyles.Any);
             double minSollW = double.Parse(split[3], System.Globalization.NumberStyles.Any);
@@ -300,9 +301,9 @@ namespace Prüfsystem
                 steuer_io.reset_Xports_DI();
                 return true;
             }
-            catch (InvalidCastException ic)
+            catch (Exception ic) when (!(ic is ThreadAbortException))
             {
-                // Only InvalidCastException lands here. The fixture is reset, the operator sees a
+                // Any error in the step lands here. The fixture is reset, the operator sees a
                 // message box, and the step counts as failed.
                 pruefung_reset();
                 System.Windows.Forms.MessageBox.Show("Fehler in Funktion: preufung2_0_2 Meldung: \n" + ic.Message, "Interner Fehler", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
@@ -611,9 +612,9 @@ namespace Prüfsystem
                 // Unlike P2.0.2, the DI ports are not reset at the end of this step.
                 return true;
             }
-            catch (InvalidCastException ic)
+            catch (Exception ic) when (!(ic is ThreadAbortException))
             {
-                // Only InvalidCastException is handled. The fixture is reset and the step fails
+                // Any error in the step is handled. The fixture is reset and the step fails
                 // after the message box is closed.
                 pruefung_reset();
                 System.Windows.Forms.MessageBox.Show("Fehler in Funktion: preufung2_0_3 Meldung: \n" + ic.Message, "Interner Fehler", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);

@@ -234,7 +234,7 @@ namespace Prüfsystem
                 }
                 return true;
             }
-            catch (InvalidCastException err)
+            catch (Exception err) when (!(err is ThreadAbortException))
             {
                 pruefung_reset();
                 MessageBox.Show("Fehler in Funktion: preufung2_0_4 Meldung: \n" + err.Message, "Interner Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -316,9 +316,10 @@ namespace Prüfsystem
 
                 if (cls_mvk.aktualisiere_laufzeitdaten() != true)
                 {
-                    item.SubItems.Add("comm failed");
-                    item.BackColor = Color.Red;
-                    einzelpruefung_add(item);
+                    ListViewItem item_err = (ListViewItem)item.Clone();
+                    item_err.SubItems.Add("comm failed");
+                    item_err.BackColor = Color.Red;
+                    einzelpruefung_add(item_err);
                     if (Hauptfenster.ignore_error != true) return false;
                 }
 
@@ -357,7 +358,7 @@ namespace Prüfsystem
                 }
                 return true;
             }
-            catch (InvalidCastException err)
+            catch (Exception err) when (!(err is ThreadAbortException))
             {
                 pruefung_reset();
                 MessageBox.Show("Fehler in Funktion: preufung2_1_1 Meldung: \n" + err.Message, "Interner Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -442,9 +443,10 @@ namespace Prüfsystem
 
                 if (cls_mvk.aktualisiere_laufzeitdaten() != true)
                 {
-                    item.SubItems.Add("comm failed");
-                    item.BackColor = Color.Red;
-                    einzelpruefung_add(item);
+                    ListViewItem item_err = (ListViewItem)item.Clone();
+                    item_err.SubItems.Add("comm failed");
+                    item_err.BackColor = Color.Red;
+                    einzelpruefung_add(item_err);
                     if (Hauptfenster.ignore_error != true) return false;
                 }
 
@@ -479,7 +481,7 @@ namespace Prüfsystem
                 }
                 return true;
             }
-            catch (InvalidCastException err)
+            catch (Exception err) when (!(err is ThreadAbortException))
             {
                 pruefung_reset();
                 MessageBox.Show("Fehler in Funktion: preufung2_2_1 Meldung: \n" + err.Message, "Interner Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -663,14 +665,15 @@ namespace Prüfsystem
                     {
                         int value = Convert.ToInt32(daten_array[i].Item2, 2);
                         // This uses the same expected readback as the Eingangstyp 2 branch, step
-                        // bit plus 0xF0. Only the passing pattern differs.
+                        // bit plus 0xF0. Only the passing pattern differs, so a mismatch in bits
+                        // 0-7 marks '1' where that pattern holds '0'.
                         if (value != ((1 << (i + 8)) | 0xF0))
                         {
                             for (int y = 0; y < 16; y++)
                             {
                                 if (((value >> y) & 1) != ((((1 << (i + 8)) | 0xF0) >> y) & 1))
                                 {
-                                    if (y < 4)
+                                    if (y < 8)
                                         output[15 - y] = '1';
                                     else if (y < 12)
                                         output[15 - y] = '0';
@@ -722,7 +725,7 @@ namespace Prüfsystem
                 }
                 return true;
             }
-            catch (InvalidCastException err)
+            catch (Exception err) when (!(err is ThreadAbortException))
             {
                 pruefung_reset();
                 MessageBox.Show("Fehler in Funktion: preufung2_2_2 Meldung: \n" + err.Message, "Interner Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -109,7 +109,7 @@ namespace Prüfsystem
                         zw1[i] = Hole_laufzeit_daten("P2.2.3 - Funktion digitaler Eingänge bei unterer Ein-Schwelle, gebrückt - Slave", 12);
                         // Indexes the readback from the right end, so the readback must hold at
                         // least eight characters; a shorter string throws
-                        // IndexOutOfRangeException, which the catch below does not handle.
+                        // IndexOutOfRangeException, which the catch below handles.
                         ergebnis += zw1[i].Item2[7-i].ToString();
                     }
                     // The string collected in the loop above is discarded here; the result starts
@@ -282,10 +282,9 @@ namespace Prüfsystem
                 }
 
             }
-            catch (InvalidCastException e)
+            catch (Exception e) when (!(e is ThreadAbortException))
             {
-                // Only InvalidCastException is caught; parse, index or communication exceptions
-                // propagate to the caller without resetting the bench.
+                // Parse, index or communication exceptions reset the bench and fail the step.
                 pruefung_reset();
                 MessageBox.Show("Fehler in Funktion: preufung2_2_3 Meldung: \n" + e.Message, "Interner Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
@@ -524,7 +523,7 @@ namespace Prüfsystem
 
                 return true;
             }
-            catch (InvalidCastException e)
+            catch (Exception e) when (!(e is ThreadAbortException))
             {
                 pruefung_reset();
                 MessageBox.Show("Fehler in Funktion: preufung2_3_1 Meldung: \n" + e.Message, "Interner Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -790,7 +789,7 @@ namespace Prüfsystem
 
                 return true;
             }
-            catch (InvalidCastException e)
+            catch (Exception e) when (!(e is ThreadAbortException))
             {
                 pruefung_reset();
                 MessageBox.Show("Fehler in Funktion: preufung2_3_2 Meldung: \n" + e.Message, "Interner Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -883,7 +882,7 @@ namespace Prüfsystem
                     return true;
                 }
             }
-            catch (InvalidCastException e)
+            catch (Exception e) when (!(e is ThreadAbortException))
             {
                 pruefung_reset();
                 MessageBox.Show("Fehler in Funktion: preufung3_0_1 Meldung: \n" + e.Message, "Interner Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -113,7 +113,7 @@ namespace Prüfsystem
                     // Last carries an "R" around the resistance, for example "R50", so stripping
                     // it leaves the ohm value. Voltage divided by resistance gives the current.
                     // Both conversions use the current culture and throw FormatException on bad
-                    // text, which the catch below does not handle.
+                    // text, which the catch below handles.
                     manuelleMessung = System.Convert.ToDouble(tmpStr) / (System.Convert.ToDouble(lastWert));    // A00102
                     sw_komp = System.Convert.ToInt32(manuelleMessung / faktor);
 
@@ -205,10 +205,9 @@ namespace Prüfsystem
                 }
                 return true;
             }
-            catch (System.InvalidCastException e)
+            catch (Exception e) when (!(e is ThreadAbortException))
             {
-                // Only InvalidCastException is handled here. Any other exception passes to the
-                // caller without the reset.
+                // Any exception in the measurement resets the bench here.
                 pruefung_reset();
                 MessageBox.Show("Fehler in Funktion: messung_p3 Meldung: \n" + e.Message, "Interner Fehler",
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -246,9 +245,9 @@ namespace Prüfsystem
                 // sweep stops once the voltage reaches 30 V.
                 for (spannung = 10; spannung < 30; spannung = spannung + ((spannung - 9) * 2 + 1) * 0.03)
                 {
-                    steuer_netzteil.set_volt(spannung.ToString(), "", false);
-                    // The voltage is set from double.ToString, so the device receives text
-                    // formatted in the current culture.
+                    steuer_netzteil.set_volt(spannung.ToString().Replace(",", "."), "", false);
+                    // The voltage is set from double.ToString with a decimal comma replaced by a
+                    // point, as the supply expects.
                     System.Threading.Thread.Sleep(100);
 
                     System.Threading.Thread.Sleep(get_wait_laufzeitdaten("P1.14.0 - AD-Wandler Test"));
@@ -269,7 +268,7 @@ namespace Prüfsystem
                     }
 
                     // Convert.ToUInt32 rounds to the nearest integer and throws OverflowException
-                    // for negative values. That exception is not caught here.
+                    // for negative values, which the handler below catches.
                     uint DigitalWert = Convert.ToUInt32(cls_mvk.getLaufzeitWert(2));
 
                     ODER = ODER | DigitalWert;
@@ -302,7 +301,7 @@ namespace Prüfsystem
                 }
                 
             }
-            catch (System.InvalidCastException e)
+            catch (Exception e) when (!(e is ThreadAbortException))
             {
                 pruefung_reset();
                 MessageBox.Show("Fehler in Funktion: pruefung_wandler Meldung: \n" + e.Message, "Interner Fehler",
@@ -424,8 +423,7 @@ namespace Prüfsystem
         public bool vergleiche_string(string soll, string ist)
         {
             int i = 0;
-            // Only the length of ist is checked. A longer soll still matches, and an empty ist
-            // always returns true. A null argument throws.
+            // A longer soll or ist does not match. A null argument throws.
             while (i < ist.Length)
             {
                 if (i >= soll.Length)
@@ -440,7 +438,7 @@ namespace Prüfsystem
                 }
                 i++;
             }
-            return true;
+            return ist.Length == soll.Length;
         }
     }
 }

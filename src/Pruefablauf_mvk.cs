@@ -127,7 +127,7 @@ namespace Prüfsystem
             {
                 // Tolerance line 40 is split on ';' and field 0 is skipped; fields 1 to 5 are
                 // pulse count, pause in ms, ramp step count, ramp limit and current limit. Fewer
-                // fields raise IndexOutOfRangeException, which the catch below does not handle.
+                // fields raise IndexOutOfRangeException, which the catch below handles.
                 string[] tol_splitt = toleranzen[40].Split(';');
                 double puls_anzahl = double.Parse(tol_splitt[1], System.Globalization.NumberStyles.Any);
                 double wait1 = double.Parse(tol_splitt[2], System.Globalization.NumberStyles.Any);
@@ -137,7 +137,7 @@ namespace Prüfsystem
 
                 // Both supply channels get the current limit from field 5, and the pass limit
                 // below is that value plus 0.05 A, e.g. 0.4 gives 0.45 A.
-                steuer_netzteil.set_curr(strom_limit_netzteil2.ToString(), strom_limit_netzteil2.ToString(), false);
+                steuer_netzteil.set_curr(strom_limit_netzteil2.ToString().Replace(",", "."), strom_limit_netzteil2.ToString().Replace(",", "."), false);
 
                 steuer_netzteil.set_volt("0.0", "0.0", false);
                 steuer_io.set_modul_versorgung(true, false, true, false);
@@ -156,17 +156,16 @@ namespace Prüfsystem
                     // ramp's upper end and the step base.
                     for (double n = 0; n < strom_limit_netzteil1; n = n + wert_teiler)
                     {
-                        // Unlike hochlauf, this value is not converted from comma to point, so
-                        // under a comma culture the string holds a decimal comma.
-                        string wert = n.ToString();
+                        // As in hochlauf, a decimal comma is replaced with the point the supply
+                        // expects.
+                        string wert = n.ToString().Replace(",", ".");
                         steuer_netzteil.set_volt(wert, wert, false);
                         Thread.Sleep(1);
                     }
                     steuer_netzteil.set_output(false, false, false, false);
                     steuer_netzteil.set_volt("0.0", "0.0", false);
                     // wait1 goes through Convert.ToInt16, so a configured pause above 32767 ms
-                    // throws OverflowException, which the InvalidCastException handler below does
-                    // not catch.
+                    // throws OverflowException, which the handler below catches.
                     Thread.Sleep((int)(System.Convert.ToInt16(wait1)));
                 }
 
@@ -244,7 +243,7 @@ namespace Prüfsystem
                         return true;
                 }
             }
-            catch (InvalidCastException ce)
+            catch (Exception ce) when (!(ce is ThreadAbortException))
             {
                 pruefung_reset();
                 MessageBox.Show("Fehler in Funktion: Spannungs_hochlauf Meldung: \n" + ce.Message, "Interner Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -461,7 +460,7 @@ namespace Prüfsystem
                                 MessageBox.Show("Kamera Antwort: " + Erg_first_run.Item1 + " " + Erg_first_run.Item2 + "\nVersuch: " + versuch.ToString() + "\nFilename: " + filename, "Starte Modul ");
 
                         }
-                        catch (InvalidCastException ce)
+                        catch (Exception ce) when (!(ce is ThreadAbortException))
                         {
                             MessageBox.Show("Starte Modul - MatrixVision, warte auf Bereitschaft Meldung: \n" + ce.Message, "Interner Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             if (Hauptfenster.debug_infos)
@@ -488,7 +487,7 @@ namespace Prüfsystem
                                 MessageBox.Show("Kamera Antwort: " + Erg_first_run.Item1 + " " + Erg_first_run.Item2 + "\nVersuch: " + versuch.ToString() + "\nFilename: " + filename, "Starte Modul ");
 
                         }
-                        catch (InvalidCastException ce)
+                        catch (Exception ce) when (!(ce is ThreadAbortException))
                         {
                             MessageBox.Show("Starte Modul - MatrixVision, warte auf Bereitschaft Meldung: \n" + ce.Message, "Interner Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             if (Hauptfenster.debug_infos)
@@ -543,7 +542,7 @@ namespace Prüfsystem
                 return false;
             }
 
-            catch (InvalidCastException ce)
+            catch (Exception ce) when (!(ce is ThreadAbortException))
             {
                 MessageBox.Show("Starte Modul, warte auf Bereitschaft Meldung: \n" + ce.Message, "Interner Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 pruefung_reset();
@@ -609,7 +608,7 @@ namespace Prüfsystem
                         return true;
                 }
             }
-            catch (InvalidCastException ce)
+            catch (Exception ce) when (!(ce is ThreadAbortException))
             {
                 pruefung_reset();
                 MessageBox.Show("Fehler in Funktion: pruefung1_0_1 Meldung: \n" + ce.Message, "Interner Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -669,7 +668,7 @@ namespace Prüfsystem
                         return true;
                 }
             }
-            catch (InvalidCastException ce)
+            catch (Exception ce) when (!(ce is ThreadAbortException))
             {
                 pruefung_reset();
                 MessageBox.Show("Fehler in Funktion: pruefung1_0_2 Meldung: \n" + ce.Message, "Interner Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -812,7 +811,7 @@ namespace Prüfsystem
                         return true;
                 }
             }
-            catch (InvalidCastException ce)
+            catch (Exception ce) when (!(ce is ThreadAbortException))
             {
                 pruefung_reset();
                 MessageBox.Show("Fehler in Funktion: Pruefung1_1_2 Meldung: \n" + ce.Message, "Interner Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -878,12 +877,12 @@ namespace Prüfsystem
                 liste.SubItems.Add(FindePraefix(tol2, "V").ToString());
                 liste.SubItems.Add(FindePraefix(ist_wert, "V").ToString());
                 hold_pruef(liste.Text, FindePraefix(ist_wert, "V").ToString());
-                // On a pass the method returns before setDO(0, 0x00), so the output pattern stays
-                // set. Only a failure with ignore_error reaches the reset below.
+                // A pass and a failure with ignore_error both clear the output pattern again.
                 if (ist_wert >= tol1 && ist_wert <= tol2)
                 {
                     liste.BackColor = System.Drawing.Color.YellowGreen;
                     einzelpruefung_add(liste);
+                    ida100.setDO(0, 0x00);
                     return true;
                 }
                 else
@@ -896,7 +895,7 @@ namespace Prüfsystem
                 ida100.setDO(0, 0x00);
                 return true;
             }
-            catch (InvalidCastException ce)
+            catch (Exception ce) when (!(ce is ThreadAbortException))
             {
                 pruefung_reset();
                 MessageBox.Show("Fehler in Funktion: Pruefung1_3_1 Meldung: \n" + ce.Message, "Interner Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -88,7 +88,7 @@ namespace Prüfsystem
                 }
                 return true;
             }
-            catch (InvalidCastException e)
+            catch (Exception e) when (!(e is ThreadAbortException))
             {
                 pruefung_reset();
                 MessageBox.Show("Fehler in Funktion: strommesseinrichtung Meldung: \n" + e.Message, "Interner Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -158,7 +158,7 @@ namespace Prüfsystem
                 if (!Hauptfenster.ignore_error) return false;
                 return true;
             }
-            catch (InvalidCastException e)
+            catch (Exception e) when (!(e is ThreadAbortException))
             {
                 pruefung_reset();
                 MessageBox.Show("Fehler in Funktion: " + text + " Meldung: \n" + e.Message, "Interner Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -215,7 +215,7 @@ namespace Prüfsystem
                 if (!Hauptfenster.ignore_error) return false;
                 return true;
             }
-            catch (InvalidCastException e)
+            catch (Exception e) when (!(e is ThreadAbortException))
             {
                 pruefung_reset();
                 MessageBox.Show("Fehler in Funktion: pruefung4_2_1 Meldung: \n" + e.Message, "Interner Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);

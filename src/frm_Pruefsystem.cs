@@ -215,7 +215,7 @@ namespace Prüfsystem
                         txt[txt.Length - 1] = "[" + ausgabe_file_name_HFT + "]=[IGNOR]";
                 else if (FT)
                     if (ausgabe_file_name_FT == "")
-                        txt[txt.Length - 1] = "[Station3_FT]=[OK]";
+                        txt[txt.Length - 1] = "[Station3_FT]=[IGNOR]";
                     else
                         txt[txt.Length - 1] = "[" + ausgabe_file_name_FT + "]=[IGNOR]";
                 else

@@ -9,14 +9,14 @@ namespace Prüfsystem
         /// Each status method sets all three labels, so exactly one of lbl_pass, lbl_work and
         /// lbl_fail stays visible whatever was shown before.
         /// </summary>
-        private void pass()
+        private void fail()
         {
             lbl_fail.Visible = true;
             lbl_work.Visible = false;
             lbl_pass.Visible = false;
         }
 
-        private void fail()
+        private void pass()
         {
             lbl_pass.Visible = true;
             lbl_work.Visible = false;
@@ -36,14 +36,14 @@ namespace Prüfsystem
         /// The numbered variants repeat the same assignments, so a change to the label scheme has
         /// to be made in every one of them.
         /// </summary>
-        private void pass2()
+        private void fail2()
         {
             lbl_fail.Visible = true;
             lbl_work.Visible = false;
             lbl_pass.Visible = false;
         }
 
-        private void fail2()
+        private void pass2()
         {
             lbl_pass.Visible = true;
             lbl_work.Visible = false;
@@ -55,17 +55,17 @@ namespace Prüfsystem
                 lbl_work.Visible = false;
                 lbl_fail.Visible = true;
             }
-        }
-
-        private void pass3()
-        {
-            lbl_fail.Visible = true;
-            lbl_work.Visible = false;
-            lbl_pass.Visible = false;
         }
 
         private void fail3()
         {
+            lbl_fail.Visible = true;
+            lbl_work.Visible = false;
+            lbl_pass.Visible = false;
+        }
+
+        private void pass3()
+        {
             lbl_pass.Visible = true;
             lbl_work.Visible = false;
             lbl_fail.Visible = false;
@@ -76,17 +76,17 @@ namespace Prüfsystem
                 lbl_work.Visible = false;
                 lbl_fail.Visible = true;
             }
-        }
-
-        private void pass4()
-        {
-            lbl_fail.Visible = true;
-            lbl_work.Visible = false;
-            lbl_pass.Visible = false;
         }
 
         private void fail4()
         {
+            lbl_fail.Visible = true;
+            lbl_work.Visible = false;
+            lbl_pass.Visible = false;
+        }
+
+        private void pass4()
+        {
             lbl_pass.Visible = true;
             lbl_work.Visible = false;
             lbl_fail.Visible = false;
@@ -99,14 +99,14 @@ namespace Prüfsystem
             }
         }
 
-        private void pass5()
+        private void fail5()
         {
             lbl_fail.Visible = true;
             lbl_work.Visible = false;
             lbl_pass.Visible = false;
         }
 
-        private void fail5()
+        private void pass5()
         {
             lbl_pass.Visible = true;
             lbl_work.Visible = false;
@@ -122,9 +122,9 @@ namespace Prüfsystem
 
         private void pass6()
         {
-            lbl_fail.Visible = true;
+            lbl_pass.Visible = true;
             lbl_work.Visible = false;
-            lbl_pass.Visible = false;
+            lbl_fail.Visible = false;
         }
 
         /// <summary>

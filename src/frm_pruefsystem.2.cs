@@ -278,7 +278,7 @@ namespace Prüfsystem
         private void valdalioDBInfoToolStripMenuItem_Click(object sender, EventArgs e)
         {
             MessageBox.Show("User: " + Valdalio_DB_UID + "\n" +
-                            "Passwd: " + Valdalio_DB_PWD + "\n" +
+                            "Passwd: ********\n" +
                             "Datenbank: " + Valdalio_DB_Database + "\n" +
                             "Server: " + Valdalio_DB_server + "\n" +
                             "Nummer: " + Valdalio_DB_pruefgeraet_nr + "\n" +
@@ -449,7 +449,7 @@ namespace Prüfsystem
         private void dbcloseToolStripMenuItem_Click(object sender, EventArgs e)
         {
             MessageBox.Show("User: " + Valdalio_DB_UID + "\n" +
-                            "Passwd: " + Valdalio_DB_PWD + "\n" +
+                            "Passwd: ********\n" +
                             "Datenbank: " + Valdalio_DB_Database + "\n" +
                             "Server: " + Valdalio_DB_server + "\n" +
                             "Nummer: " + Valdalio_DB_pruefgeraet_nr + "\n" +
@@ -465,8 +465,8 @@ namespace Prüfsystem
 
         /// <summary>
         /// The ARP entries for both addresses are removed, and then arp -d runs with no address.
-        /// The processes are started but not waited on. Only the first and second calls are 1 s
-        /// apart.
+        /// The processes are started but not waited on; their handles are released at once. Only
+        /// the first and second calls are 1 s apart.
         /// </summary>
         public void delet_arp_table()
         {
@@ -475,6 +475,7 @@ namespace Prüfsystem
             p1.StartInfo.Arguments = "-d " + mvk_ip;
             p1.StartInfo.UseShellExecute = false;
             p1.Start();
+            p1.Dispose();
 
             Thread.Sleep(1000);
 
@@ -483,12 +484,14 @@ namespace Prüfsystem
             p2.StartInfo.Arguments = "-d " + mvk_ip2;
             p2.StartInfo.UseShellExecute = false;
             p2.Start();
+            p2.Dispose();
 
             Process p = new Process();
             p.StartInfo.FileName = "arp.exe";
             p.StartInfo.Arguments = "-d ";
             p.StartInfo.UseShellExecute = false;
             p.Start();
+            p.Dispose();
 
             
 
@@ -607,7 +610,7 @@ namespace Prüfsystem
 
           
             // These flags put the run into test-mode-only operation that continues past errors.
-            // They are read elsewhere, and only_testmodus_test is cleared again after the loop.
+            // They are read elsewhere, and both are cleared again after the loop.
             only_testmodus_test = true;
             ignore_error = true;
 
@@ -653,12 +656,12 @@ namespace Prüfsystem
                 lbl_fail.Visible = false;
 
                 // A cancelled power-up dialog, or a stop, counts the current device as bad and
-                // leaves the method at once.
+                // ends the loop.
                 if (abbrechen | stop)
                 {
                     schlecht++;
                     abbrechen = false;
-                    return;
+                    break;
                 }
 
                 //auf Plasmakammer Tür fahren, plasmakammer Tür pulsen wegen CPU und Module
@@ -704,8 +707,8 @@ namespace Prüfsystem
 
                 }
 
-                // The loop ends only through stop, either here after a worker or at the top of the
-                // next pass. The early return further up skips the reset below.
+                // The loop ends through stop, either here after a worker or at the top of the next
+                // pass, or through a cancelled power-up dialog; each then runs the reset below.
                 if (stop)
                 {
                     break;
@@ -717,6 +720,7 @@ namespace Prüfsystem
             menuStrip1.Enabled = true;
             btn_exit.Visible = true;
             pruefung_laeuft = false;
+            ignore_error = false;
             reinit_prüfung(false);
             only_testmodus_test = false;
         }

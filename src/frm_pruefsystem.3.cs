@@ -40,6 +40,7 @@ namespace Prüfsystem
                 // locked.
                 if (schichtfuehrer_meldung.ShowDialog() != DialogResult.OK)
                 {
+                    schichtfuehrer_meldung.Dispose();
                     menuStrip1.Enabled = true;
                     btn_exit.Visible = true;
                     //Prüfsystem wieder initialisieren
@@ -58,6 +59,7 @@ namespace Prüfsystem
                     system_sperre_write(false);
                     system_sperre = false;
                     schichtfuehrer_meldung.Close();
+                    schichtfuehrer_meldung.Dispose();
                     return false;
                 }
             }
@@ -88,6 +90,7 @@ namespace Prüfsystem
             {
                 MessageBox.Show("Zugang verweigert!", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            frmpasswort.Dispose();
             TSM_Zusatz_direkt_soft_prog_gruppe_start.Enabled = true;
         }
         #endregion
@@ -114,7 +117,8 @@ namespace Prüfsystem
                 using (Graphics gr = lbl.CreateGraphics())
                 {
                     // Sizes grow from 1 until the text overflows; the last fitting size is kept,
-                    // e.g. overflow at 13 gives 12. If nothing overflows, 100 stays.
+                    // e.g. overflow at 13 gives 12, but never less than 1. If nothing overflows,
+                    // 100 stays.
                     for (int size = 1; size <= 100; size++)
                     {
                         using (Font font = new Font(lbl.Font.FontFamily, size))
@@ -122,7 +126,7 @@ namespace Prüfsystem
                             SizeF text_size = gr.MeasureString(dummystring, font);
                             if (text_size.Width > width || text_size.Height > height)
                             {
-                                font_size = size - 1;
+                                font_size = Math.Max(1, size - 1);
                                 break;
                             }
                         }

@@ -196,6 +196,7 @@ namespace Prüfsystem
                     else //alternativ wenn nicht im Debug-Mode, dann immer zurück bis ein Prüfadapter erkannt wird
                     {
                         frm_Meldungen frm = new frm_Meldungen(this, "Es wurde kein Prüfadapter erkannt. Auftrag kann nicht erfasst werden", -1, true);
+                        frm.ShowDialog();
                         return;
                     }
                 }
@@ -234,8 +235,8 @@ namespace Prüfsystem
                     try
                     {
                         // Convert.ToInt32 throws on an empty or non-numeric quantity. That
-                        // exception, like any other in this block, is caught below and only
-                        // reported as error 8484.
+                        // exception, like any other in this block, is caught below, reported as
+                        // error 8484, and no test starts.
                         schicht = new BIB_Schichtfuehrer.schichtfuehrer(Schichtfuehrer_Log_pfad, Schichtfuehrer_sicherung_pfad, Schichtfuehrer_Passwort, version(), lbl_Auftragsnummer.Text, Convert.ToInt32(lbl_menge.Text), Schichtfuehrer_serial_retry, Schichtfuehrer_max_err_auft);
 
                         // A tampered log can be restored only with the password. If restore is
@@ -254,12 +255,14 @@ namespace Prüfsystem
                                 {
                                     MessageBox.Show("Das Prüfgerät wurde auf Grund einer manipulierten LogDatei gesperrt.\n\nDiese Sperre kann nur durch den Schichtführer oder die Prüftechnik aufgehoben werden", "Sperre", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                     this.Close();
+                                    return;
                                 }
                             }
                             else
                             {
                                 MessageBox.Show("Das Prüfgerät wurde auf Grund einer manipulierten LogDatei gesperrt.\n\nDiese Sperre kann nur durch den Schichtführer oder die Prüftechnik aufgehoben werden", "Sperre", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 this.Close();
+                                return;
                             }
                         }
 
@@ -281,6 +284,7 @@ namespace Prüfsystem
 
                                 MessageBox.Show("Das Prüfgerät wurde auf Grund einer manipulierten Datei gesperrt.\n\nDiese Sperre kann nur durch den Schichtführer oder die Prüftechnik aufgehoben werden", "Sperre", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 this.Close();
+                                return;
                             }
                         }
                         else if (!hat_datei && (text == "Datei geloescht"))
@@ -292,6 +296,7 @@ namespace Prüfsystem
 
                                 MessageBox.Show("Das Prüfgerät wurde auf Grund einer manipulierten Datei gesperrt. Die Datei wurde gelöscht!\n\nDiese Sperre kann nur durch den Schichtführer oder die Prüftechnik aufgehoben werden", "Sperre", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 this.Close();
+                                return;
                             }
                         }
                         else if (!sperre && !hat_datei && (text == "Fehler"))
@@ -302,10 +307,11 @@ namespace Prüfsystem
                                 freigabe.Close();
                                 MessageBox.Show("Das Prüfgerät wurde auf Grund einer manipulierten Datei gesperrt.\n\nDiese Sperre kann nur durch den Schichtführer oder die Prüftechnik aufgehoben werden", "Sperre", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 this.Close();
+                                return;
                             }
                         }
                     }
-                    catch { MessageBox.Show("Fehler Nr:8484"); }
+                    catch { MessageBox.Show("Fehler Nr:8484"); return; }
                 }
 
                 pruefung_neu();
@@ -375,12 +381,14 @@ namespace Prüfsystem
         /// <summary>
         /// Loads the expected OK/NOK column for reference part 0..2 from a file named after the
         /// part index and modul_typ. Only types 0, 1, 5 and 6 have a name. For any other type the
-        /// name stays empty and the path is config_dir itself.
+        /// name stays empty and the path is config_dir itself. Returns false when the reference
+        /// cannot be loaded.
         /// </summary>
-        private void dummy_config_load(int dummy_pruefling)
+        private bool dummy_config_load(int dummy_pruefling)
         {
             try
             {
+                lst_ok_nio_soll.Items.Clear();
                 string name = "";
                 switch (dummy_pruefling)
                 {
@@ -421,14 +429,15 @@ namespace Prüfsystem
                 for (int i = 0; i < dummy_string.Count(); i++)
                 {
                     string[] prüfling = dummy_string[i].Split(';');
-                    // Entries are appended to lst_ok_nio_soll and that list is never cleared here.
-                    // The list therefore grows with every call.
+                    // lst_ok_nio_soll was cleared above, so it holds only this part's reference.
                     lst_ok_nio_soll.Items.Add((object)prüfling[1]);
                 }
+                return true;
             }
             catch
             {
                 MessageBox.Show("Interner Fehler, \"dummy_config_load\"", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
             }
         }
 
@@ -440,7 +449,7 @@ namespace Prüfsystem
         private bool dummy_check(int dummy_pruefling)
         {
             bool geprueft_ok = true;
-            dummy_config_load(dummy_pruefling);
+            if (!dummy_config_load(dummy_pruefling)) geprueft_ok = false;
 
             try
             {
@@ -500,7 +509,7 @@ namespace Prüfsystem
                     //----------------------------------------------------------------
                     if (((murr) || (murr_3)) && ((adapter_typ_OT == 1) || (adapter_typ_OT == 3) || (adapter_typ_OT == 4) || (adapter_typ_OT == 5)))
                     {
-                        // A 200 ms pulse on output 0/0 serves as the start signal. On V2, bit 2 is
+                        // A 200 ms pulse on output 0/0 serves as the start signal. On V2, bit 3 is
                         // pulsed instead.
                         if (murrCube.set_cube_free()) murrCube.set_output(0, 0, true, 1);
                         Thread.Sleep(200);
@@ -509,9 +518,9 @@ namespace Prüfsystem
 
                     if ((murr_2) && ((adapter_typ_OT == 1) || (adapter_typ_OT == 3) || (adapter_typ_OT == 4) || (adapter_typ_OT == 5)))
                     {
-                        murrCubeV2.Set_Bit(2, true);
+                        murrCubeV2.Set_Bit(3, true);
                         Thread.Sleep(200);
-                        murrCubeV2.Set_Bit(2, false);
+                        murrCubeV2.Set_Bit(3, false);
                     }
 
                     //PROGRAMM STARTEN - WARTEN BIS FERTIGE PRUEFUNG - ANSCHLIESSEND ALLE WERTE ERFASSEN
@@ -564,8 +573,7 @@ namespace Prüfsystem
 
                     if ((adapter_typ_OT == 1) || (adapter_typ_OT == 3) || (adapter_typ_OT == 4) || (adapter_typ_OT == 5))
                     {
-                        // Only murr is checked here, not murr_3, unlike the other release resets.
-                        if ((murr) && murrCube.set_cube_free()) murrCube.set_output(0, 3, false, 1);
+                        if ((murr || murr_3) && murrCube.set_cube_free()) murrCube.set_output(0, 3, false, 1);
                         if (murr_2) murrCubeV2.Set_Bit(2, false);
                     }
                 }
@@ -751,9 +759,10 @@ namespace Prüfsystem
                     }
 
                     // A failed save marks the part as failed on screen and for the supervisor log.
-                    // gut has already been raised by the run itself, however.
+                    // A part the run counted as good is counted as bad instead.
                     if (!Pruefung_save())
                     {
+                        if (geprüft_ok) { gut--; schlecht++; }
                         geprüft_ok = false;
                         this.Invoke(new MethodInvoker(() =>
                         {

@@ -130,6 +130,15 @@ namespace Tests
                 string[] bericht = File.ReadAllLines(dir + "Berichte" + Path.DirectorySeparatorChar + serial + ".txt");
                 Assert.Equal("Serial \t" + serial, bericht[4]);
                 Assert.EndsWith("=[NIO]", bericht.Last());
+
+                // FT-Adapter ohne Ausgabename, gut geprüft mit "Bei Fehler fortsetzen": IGNOR, nicht OK
+                Oberflaeche.Run(() =>
+                {
+                    f.FT = true; f.HFT = false; f.ignore_error = true; f.geprüft_ok = true;
+                    f.lbl_serial.Text = serial + "F";
+                    f.testInterneDBPostgresqlToolStripMenuItem.PerformClick();
+                });
+                Assert.Equal("[Station3_FT]=[IGNOR]", File.ReadAllLines(dir + "Berichte" + Path.DirectorySeparatorChar + serial + "F.txt").Last());
             }
             finally { Umgebung.Beende(f); }
         }

@@ -234,6 +234,44 @@ namespace Tests
         }
 
         [Fact]
+        public void PowerUp_Testmodus_Slave_Daten_abgebrochen_gibt_Menue_Beenden_und_Fehlermodus_zurueck()
+        {
+            frm_pruefsystem f = Umgebung.Starte(Umgebung.NeuerConfigOrdner());
+            try
+            {
+                Klick(f.TSM_powerUpTestmodusSlaveDatenToolStripMenuItem);   // Power-up-Dialog: Abbrechen
+                Assert.True(Oberflaeche.Run(() => f.menuStrip1.Enabled && f.btn_exit.Visible && !f.pruefung_laeuft));
+                Assert.False(f.ignore_error || f.only_testmodus_test);
+                Assert.Equal(1, f.schlecht);
+            }
+            finally { Umgebung.Beende(f); }
+        }
+
+        /// <summary>Jedes Referenzteil wird mit seiner eigenen Datei verglichen; ohne Referenz (Modultyp ohne Dummy-Prüfung) ist es nicht gut.</summary>
+        [Fact]
+        public void Dummy_Vergleich_nimmt_die_Referenz_des_Teils()
+        {
+            string dir = Umgebung.NeuerConfigOrdner();
+            File.WriteAllLines(dir + "dummy_0_mvk_di16.aim", new[] { "Schritt A;1", "Schritt B;1" });
+            File.WriteAllLines(dir + "dummy_1_mvk_di16.aim", new[] { "Schritt A;1", "Schritt B;2" });
+            frm_pruefsystem f = Umgebung.Starte(dir);
+            MethodInfo dummy_check = typeof(frm_pruefsystem).GetMethod("dummy_check", BindingFlags.Instance | BindingFlags.NonPublic);
+            try
+            {
+                bool[] ok = Oberflaeche.Run(() =>
+                {
+                    f.modul_typ = 0;
+                    f.lst_ok_nio.Items.AddRange(new object[] { "1", "2" });
+                    bool teil0 = (bool)dummy_check.Invoke(f, new object[] { 0 }), teil1 = (bool)dummy_check.Invoke(f, new object[] { 1 });
+                    f.modul_typ = 3;
+                    return new[] { teil0, teil1, (bool)dummy_check.Invoke(f, new object[] { 0 }) };
+                });
+                Assert.Equal(new[] { false, true, false }, ok);
+            }
+            finally { Umgebung.Beende(f); }
+        }
+
+        [Fact]
         public void Anleitung_die_sich_nicht_oeffnen_laesst_meldet_den_Grund()
         {
             string dir = Umgebung.NeuerConfigOrdner();

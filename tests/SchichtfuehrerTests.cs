@@ -185,9 +185,27 @@ namespace Tests
 
                 File.WriteAllText(artikel, "Unsinn");
                 Oberflaeche.Antworte<frm_schichtfuehrer_meldung>(d => { text = d.lbl_text.Text; d.btn_abbrechen.PerformClick(); });
-                Assert.Contains("Das Prüfgerät wurde auf Grund einer manipulierten Datei gesperrt", Auftrag(f, "600"));
+                string gezeigt = Auftrag(f, "600");
+                Assert.Contains("Das Prüfgerät wurde auf Grund einer manipulierten Datei gesperrt", gezeigt);
+                Assert.DoesNotContain("frm_serial", gezeigt);
                 Assert.Contains("Datei kann nicht geladen werden", text);
                 Assert.False(Oberflaeche.Run(() => f.Visible));
+            }
+            finally { Umgebung.Beende(f); }
+        }
+
+        /// <summary>Lässt sich das Schichtführer-Log nicht öffnen, meldet die Auftragserfassung den Fehler und startet keine Prüfung.</summary>
+        [Fact]
+        public void Log_das_sich_nicht_oeffnen_laesst_startet_keine_Pruefung()
+        {
+            string dir = Ordner("Schichtfuehrer_Log_pfad;allgemein.aim");
+            frm_pruefsystem f = Umgebung.Starte(dir);
+            try
+            {
+                string gezeigt = Auftrag(f, "700", "S1");
+                Assert.Contains("Fehler Nr:8484", gezeigt);
+                Assert.DoesNotContain("frm_serial", gezeigt);
+                Assert.Equal(0, f.insgesamt);
             }
             finally { Umgebung.Beende(f); }
         }

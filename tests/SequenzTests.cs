@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -138,6 +139,64 @@ namespace Tests
                 Assert.True(Gruppe(f, "Testmodus"));
                 Assert.Contains(Oberflaeche.Gezeigt(), g => g.Contains("Fehler in Funktion: get_wait_laufzeitdaten") && g.Contains("Keine Wartezeit für: P1.1.2 - Produkt-Typ AD-Wert Slave"));
                 GruppeEndet(f, "Testmodus", "abgeschlossen", Color.YellowGreen);
+            }
+            finally { Umgebung.Beende(f); }
+        }
+
+        /// <summary>Ein Wert, der sich nicht lesen lässt, beendet den Schritt mit Meldung und bringt den Prüfstand in den sicheren Zustand.</summary>
+        [Fact]
+        public void Unlesbarer_Wert_meldet_den_Schritt_und_schaltet_ab()
+        {
+            frm_pruefsystem f = Starte("pruefstand_gut.aim", dir =>
+            {
+                string datei = dir + "toleranzen_mvk_16.aim";
+                File.WriteAllLines(datei, File.ReadAllLines(datei).Select(z => z.StartsWith("P1.10.1") ? "P1.10.1 - PROFIsafe Adresse;eins;65534" : z));
+            });
+            try
+            {
+                Assert.False(Gruppe(f, "Testmodus"));
+                Assert.Contains(Oberflaeche.Gezeigt(), g => g.StartsWith("Fehler in Funktion: preufung1_10_1"));
+                Assert.Equal("False", Device.Pruefstand.Zustand("netzteil.in1"));
+                GruppeEndet(f, "Testmodus", "Fehler", Color.Red);
+            }
+            finally { Umgebung.Beende(f); }
+        }
+
+        /// <summary>Der AD-Wandler-Test schickt dem Netzteil die Spannungen mit Punkt, auch wenn der Rechner ein Dezimalkomma hat.</summary>
+        [Fact]
+        public void Wandlertest_mit_Dezimalkomma()
+        {
+            frm_pruefsystem f = Starte("pruefstand_gut.aim", dir => File.WriteAllLines(dir + "pruefstand.aim",
+                File.ReadAllLines(dir + "pruefstand.aim").Select(z => z == "mvk;2;303;netzteil.volt1=10" ? "mvk;2;303;netzteil.volt1=10.09" : z)));
+            CultureInfo kultur = CultureInfo.CurrentCulture;
+            try
+            {
+                // Die Kultur geht mit dem Aufruf auf den Oberflächen-Thread über.
+                CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+                f.ignore_error = true;
+                Gruppe(f, "P1 - Analog");
+                Assert.Equal(Color.YellowGreen, Zeilen(f.lst_pruefung).Single(z => z.Text == "P1.14.0 - AD-Wandler Test").BackColor);
+            }
+            finally { CultureInfo.CurrentCulture = kultur; Umgebung.Beende(f); }
+        }
+
+        /// <summary>IDA 100 (Typ 2): die untere Ein-Schwelle des Erweiterungsmoduls liegt am zweiten Netzteilausgang; antwortet das Modul nicht, bekommt jeder Fehler eine eigene Zeile.</summary>
+        [Fact]
+        public void IDA_Eingaenge_Ein_Schwelle_und_Kommunikationsfehler()
+        {
+            frm_pruefsystem f = Starte("pruefstand_gut.aim", dir => File.AppendAllLines(dir + "pruefstand.aim", new[] { "ida100;4;1111111111111111;netzteil.volt2=18.000" }));
+            try
+            {
+                Oberflaeche.Run(() => { f.modul_typ = 2; f.ignore_error = true; });
+                Gruppe(f, "P2 - Digitale Eingänge");
+                Assert.Equal(Color.YellowGreen, Zeilen(f.lst_pruefung).Single(z => z.Text.EndsWith("Erweiterungsmodul (IA, IB, UB) bei unterer Ein-Schwelle")).BackColor);
+
+                File.AppendAllLines(f.config_dir + "pruefstand.aim", new[] { "ida100;verbindung;0" });
+                Oberflaeche.Run(() => { f.lst_pruefung.Items.Clear(); f.lst_ok_nio.Items.Clear(); f.lst_zusatz_titel.Items.Clear(); });
+                Gruppe(f, "P2 - Digitale Eingänge");
+                Assert.DoesNotContain(Oberflaeche.Gezeigt(), g => g.Contains("Fehler in Funktion: IDA_100_preufung_DI"));
+                Assert.Equal(new[] { "comm failed", "comm failed", "0000000000000000" }, Zeilen(f.lst_pruefung)
+                    .Where(z => z.Text == "Funktion digitaler Eingänge X6(IA, IB, UB), X1, X2, X4 bei oberer Aus-Schwelle").Select(z => z.SubItems[3].Text));
             }
             finally { Umgebung.Beende(f); }
         }

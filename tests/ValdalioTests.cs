@@ -68,7 +68,7 @@ namespace Tests
             {
                 Eintrag(f, provider, neue_serial(), "S1", "00 11 22 33 44 55");
                 Oberflaeche.Run(() => f.valdalioDBInfoToolStripMenuItem.PerformClick());
-                Assert.True(Gezeigt("User: pruefsystem\nPasswd: pruefsystem\nDatenbank: valdalio\nServer: 127.0.0.1\nNummer: 7\nFile: " + f.Valdalio_DB_File_Pfad + "\nArt: " + provider));
+                Assert.True(Gezeigt("User: pruefsystem\nPasswd: ********\nDatenbank: valdalio\nServer: 127.0.0.1\nNummer: 7\nFile: " + f.Valdalio_DB_File_Pfad + "\nArt: " + provider));
                 Assert.True(Gezeigt("Link: True"));
             }
             finally { Umgebung.Beende(f); }
